@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class CogBib : MonoBehaviour {
+	
+	public GameObject a;
+
+public CogBib(){
+}
+
+	// Use this for initialization
+	public void Start () {
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		if(INICIO.Book == 1) a.SetActive(true);
+		else a.SetActive(false);
+	}
+}

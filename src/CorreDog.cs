@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class CorreDog : MonoBehaviour {
+	
+	private Transform target;
+  
+  
+  public int Vel;
+  
+  public CorreDog() => Vel = 5;
+	
+	// Use this for initialization
+	public void Start () {
+		target = (GameObject.Find("VISION") as GameObject).transform;
+		if(INICIO.Perro == 3) Destroy(gameObject);
+		
+		
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		if(INICIO.Perro == 1){
+			transform.LookAt(target);
+			Quaternion d = transform.rotation;
+			d.x = 0;
+			transform.rotation = d;
+			Quaternion d10 = transform.rotation;
+			d10.z = 0;
+			transform.rotation = d10;
+			transform.Translate(0, 0, (Vel * Time.deltaTime));
+		}
+	}
+	
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System.Collections;
+
+public class Cortado : MonoBehaviour {
+	
+
+public Cortado(){
+}
+	// Use this for initialization
+	public void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		if(INICIO.INTER[46] == 1){
+			(GetComponent(typeof(Rigidbody)) as Rigidbody).isKinematic = false;
+			StartCoroutine(sto());}
+	}
+	
+	 public IEnumerator sto() {
+        yield return new WaitForSeconds(1); 
+		(GetComponent(typeof(AudioSource)) as AudioSource).Play();
+		Destroy(this);
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class DesactivaINter : MonoBehaviour {
+	
+	public GameObject Obj;
+	public int ID;
+
+public DesactivaINter(){
+}
+
+	// Use this for initialization
+	public void Start () {
+		if(INICIO.INTER[ID] != 0) Obj.SetActive(false);
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		if(INICIO.INTER[ID] == 1){ (GetComponent(typeof(AudioSource)) as AudioSource).Play(); Obj.SetActive(false); Destroy(this);}
+	}
+}

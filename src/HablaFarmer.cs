@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class HablaFarmer : MonoBehaviour {
+	
+	public GameObject v;
+
+public HablaFarmer(){
+}
+
+	// Use this for initialization
+	public void Start () {
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		bool c = true;
+		if(INICIO.Habla == c){ 
+			v.SetActive(true);
+			(GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;}
+	
+		if(INICIO.Habla2 == c) v.SetActive(false);
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class RetardoBox : MonoBehaviour {				
+
+	IEnumerator Start () {				
+		yield return new WaitForSeconds(2);
+		((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = true;
+	}
+	
+	void Update () {
+	}
+
+}

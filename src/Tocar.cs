@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class Tocar : MonoBehaviour {
+
+public Tocar(){
+}
+
+	// Use this for initialization	
+	public void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+	
+	}
+	
+	public void OnTriggerStay(Collider other){
+		bool c = true;
+		if(other.name != "Player"){
+			if(other.GetComponent(typeof(BoxCollider)) as BoxCollider != null){
+				if(!(((other.GetComponent(typeof(BoxCollider)) as BoxCollider).isTrigger == c))){
+					if(this.gameObject.name == "Front"){ INICIO.TocarF = this.gameObject.name;}
+					if(this.gameObject.name == "Back"){ INICIO.TocarB = this.gameObject.name;}
+					if(this.gameObject.name == "Izq"){ INICIO.TocarI = this.gameObject.name;}
+					if(this.gameObject.name == "Der"){ INICIO.TocarD = this.gameObject.name;}
+				}
+			}
+			else{
+				if(this.gameObject.name == "Front"){ INICIO.TocarF = this.gameObject.name;}
+				if(this.gameObject.name == "Back"){ INICIO.TocarB = this.gameObject.name;}
+				if(this.gameObject.name == "Izq"){ INICIO.TocarI = this.gameObject.name;}
+				if(this.gameObject.name == "Der"){ INICIO.TocarD = this.gameObject.name;}
+			}
+		}
+	}
+	
+	public void OnTriggerExit(Collider other){
+		INICIO.TocarF = string.Empty;
+		INICIO.TocarB = string.Empty;
+		INICIO.TocarD = string.Empty;
+		INICIO.TocarI = string.Empty;
+	}
+}
