@@ -42,7 +42,7 @@ public class PuntoControlS : MonoBehaviour
         for (int i = 0; i < 100; i++) datos.Add(INICIO.INTER[i]);
         datos.Add(Application.loadedLevelName);
         datos.Add(INICIO.Stress);
-        datos.Add(FirstPersonControl.INs);
+        datos.Add(Control.INs);
         datos.Add(INICIO.Equipo2);
         datos.Add(INICIO.Cont);
         datos.Add(INICIO.BAJA);
@@ -125,7 +125,7 @@ public class PuntoControlS : MonoBehaviour
                 for (int i = 0; i < 100; i++) INICIO.INTER[i] = int.Parse(list[i + 29]);
                 if (!INICIO.ACTUALIZAR) INICIO.async = Application.LoadLevelAsync(list[129]);
                 INICIO.Stress = (int) float.Parse(list[130]);
-                FirstPersonControl.INs = bool.Parse(list[131]);
+                Control.INs = bool.Parse(list[131]);
                 INICIO.Equipo2 = list[132];
                 INICIO.Cont = bool.Parse(list[133]);
                 INICIO.BAJA = bool.Parse(list[134]);

@@ -114,7 +114,6 @@ public class toque : MonoBehaviour {
 				}
 				if(hit.collider.gameObject.name == "Start"){
 
-					FirstPersonControl.INs = false;
 					Control.INs = false;
 					INICIO.START = true;
 					INICIO.FADES = true;		
@@ -149,69 +148,69 @@ public class toque : MonoBehaviour {
 
 						Arrows = hit.collider.gameObject;
 						
-					if(FirstPersonControl.COLISION!= null)
+					if(Control.COLISION!= null)
 					{
-				if (hit.collider.gameObject.name == "PlacaCoger" && FirstPersonControl.COLISION.name == "Placa") {
+				if (hit.collider.gameObject.name == "PlacaCoger" && Control.COLISION.name == "Placa") {
 						Genera();
 						INICIO.Placa  = 1;
-						Destroy(FirstPersonControl.COLISION);
+						Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "TrapoCoger" && FirstPersonControl.COLISION.name == "Trapo") {
+				if (hit.collider.gameObject.name == "TrapoCoger" && Control.COLISION.name == "Trapo") {
 					Genera();
 					INICIO.Trapo  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "AlcoholCoger" && FirstPersonControl.COLISION.name == "Alcohol") {
+				if (hit.collider.gameObject.name == "AlcoholCoger" && Control.COLISION.name == "Alcohol") {
 					Genera();
 					INICIO.Alcohol  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "MedicinaCoge" && FirstPersonControl.COLISION.name == "Medicina") {
+				if (hit.collider.gameObject.name == "MedicinaCoge" && Control.COLISION.name == "Medicina") {
 					Genera();
 					INICIO.Medicina  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "MedicinaCoge2" && FirstPersonControl.COLISION.name == "Medicina2") {
+				if (hit.collider.gameObject.name == "MedicinaCoge2" && Control.COLISION.name == "Medicina2") {
 					Genera();
 					INICIO.Medicina2  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "MedicinaCoge3" && FirstPersonControl.COLISION.name == "Medicina3") {
+				if (hit.collider.gameObject.name == "MedicinaCoge3" && Control.COLISION.name == "Medicina3") {
 					Genera();
 					INICIO.Medicina3  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "MedicinaCoge4" && FirstPersonControl.COLISION.name == "Medicina4") {
+				if (hit.collider.gameObject.name == "MedicinaCoge4" && Control.COLISION.name == "Medicina4") {
 					Genera();
 					INICIO.Medicina4  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "TijerasCoger" && FirstPersonControl.COLISION.name == "Tijeras") {
+				if (hit.collider.gameObject.name == "TijerasCoger" && Control.COLISION.name == "Tijeras") {
 					Genera();
 					INICIO.Tijeras  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
 				if (hit.collider.gameObject.name == "FuseCoge") {
-					if(FirstPersonControl.COLISION.name == "Fuse")Genera();
+					if(Control.COLISION.name == "Fuse")Genera();
 					INICIO.Fuse  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "LinternaCoge" && FirstPersonControl.COLISION.name == "Linterna") {
+				if (hit.collider.gameObject.name == "LinternaCoge" && Control.COLISION.name == "Linterna") {
 					Genera();
 					INICIO.Linterna  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "PilasCoge" && FirstPersonControl.COLISION.name == "Pilas") {
+				if (hit.collider.gameObject.name == "PilasCoge" && Control.COLISION.name == "Pilas") {
 					Genera();
 					INICIO.Pilas  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
 				if (hit.collider.gameObject.name == "SierraCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Sierra"){
+								if(Control.COLISION.name == "Sierra"){
 									Genera();
 									INICIO.Sierra  = 1;
-									Destroy(FirstPersonControl.COLISION);
+									Destroy(Control.COLISION);
 								}
 							}else{
 								ErrorMSG();
@@ -220,10 +219,10 @@ public class toque : MonoBehaviour {
 
 					if (hit.collider.gameObject.name == "FuseCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Fuse"){
+								if(Control.COLISION.name == "Fuse"){
 									Genera();
 									INICIO.Fuse  = 1;
-									Destroy(FirstPersonControl.COLISION);
+									Destroy(Control.COLISION);
 								}  
 							}else{
 						ErrorMSG();
@@ -231,10 +230,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "PaloCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Palo"){
+								if(Control.COLISION.name == "Palo"){
 								Genera();
 								INICIO.Palo  = 1;
-								Destroy(FirstPersonControl.COLISION);
+								Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -242,10 +241,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "DinamitaCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Dinamita"){
+								if(Control.COLISION.name == "Dinamita"){
 					Genera();
 					INICIO.Dinamita  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -253,10 +252,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "GarrafaCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Garrafa"){
+								if(Control.COLISION.name == "Garrafa"){
 					Genera();
 					INICIO.Garrafa  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -264,10 +263,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "JeringaCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Jeringa"){
+								if(Control.COLISION.name == "Jeringa"){
 					Genera();
 					INICIO.Jeringa  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 
@@ -277,10 +276,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "CarneCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Carne"){
+								if(Control.COLISION.name == "Carne"){
 					Genera();
 					INICIO.Carne  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -289,10 +288,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "Llave1Coger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Llave1"){
+								if(Control.COLISION.name == "Llave1"){
 					Genera();
 					INICIO.Llave1  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -301,27 +300,27 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "Llave2Coger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Llave2"){
+								if(Control.COLISION.name == "Llave2"){
 					Genera();
 					INICIO.Llave2  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
 					}
 						
 				}
-				if (hit.collider.gameObject.name == "PalaCoger" && FirstPersonControl.COLISION.name == "Pala") {
+				if (hit.collider.gameObject.name == "PalaCoger" && Control.COLISION.name == "Pala") {
 					Genera();
 					INICIO.Pala  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
 				if (hit.collider.gameObject.name == "TuboCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Tubo"){
+								if(Control.COLISION.name == "Tubo"){
 					Genera();
 					INICIO.Tubo  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -330,10 +329,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "Llave3Coger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Llave3"){
+								if(Control.COLISION.name == "Llave3"){
 					Genera();
 					INICIO.Llave3  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -342,10 +341,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "Llave4Coger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Llave4"){
+								if(Control.COLISION.name == "Llave4"){
 					Genera();
 					INICIO.Llave4  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -354,10 +353,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "Llave5Coger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Llave5"){
+								if(Control.COLISION.name == "Llave5"){
 					Genera();
 					INICIO.Llave5  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -366,10 +365,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "MecheroCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Mechero"){
+								if(Control.COLISION.name == "Mechero"){
 					Genera();
 					INICIO.Mechero  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -378,10 +377,10 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "BarraCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Barra"){
+								if(Control.COLISION.name == "Barra"){
 					Genera();
 					INICIO.Barra  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
@@ -390,20 +389,20 @@ public class toque : MonoBehaviour {
 				}
 				if (hit.collider.gameObject.name == "DestorCoger") {
 							if(INICIO.LinON == OK){
-								if(FirstPersonControl.COLISION.name == "Destor" && INICIO.INTER[46] == 1){
+								if(Control.COLISION.name == "Destor" && INICIO.INTER[46] == 1){
 					Genera();
 					INICIO.Destor  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 								}
 							}else{
 					ErrorMSG();
 					}
 						
 				}
-				if (hit.collider.gameObject.name == "BookCoger" && FirstPersonControl.COLISION.name == "Book") {
+				if (hit.collider.gameObject.name == "BookCoger" && Control.COLISION.name == "Book") {
 					Genera();
 					INICIO.Book  = 1;
-					Destroy(FirstPersonControl.COLISION);
+					Destroy(Control.COLISION);
 				}
 						
 				if(hit.collider.gameObject.tag == "NoFuse"){
@@ -419,7 +418,7 @@ public class toque : MonoBehaviour {
 					}
 				}
 				}
-					if(FirstPersonControl.COLISION != null)
+					if(Control.COLISION != null)
 					{
 					}
 						
@@ -487,7 +486,7 @@ public class toque : MonoBehaviour {
 					}
 
 					if (hit.collider.gameObject.name == "Picaporte" || hit.collider.gameObject.name == "PicaporteO") {
-						if (FirstPersonControl.COLISION.tag == "OpenDoor")
+						if (Control.COLISION.tag == "OpenDoor")
 							if (INICIO.INTER [COLISION.ID] == 0) {
 								INICIO.INTER [COLISION.ID] = 1;
 							} else if (INICIO.INTER [COLISION.ID] == 1) {
@@ -521,7 +520,7 @@ public class toque : MonoBehaviour {
 
 		INICIO.LinON = false;
 		INICIO.equipo = string.Empty;
-		INICIO.Energy = 10f;
+		INICIO.Energy = 10;
 		INICIO.Trapo = 0;
 		INICIO.Fuse = 0;
 		INICIO.Placa  = 0;
@@ -572,7 +571,7 @@ public class toque : MonoBehaviour {
 		INICIO.Caida2 = false;
 		INICIO.Jump = false;
 		INICIO.CanJump = false;
-		FirstPersonControl.INs = false;
+		Control.INs = false;
 		INICIO.Habla = false;
 		INICIO.Habla2 = false;
 		INICIO.BookFantasma = false;
