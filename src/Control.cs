@@ -26,6 +26,7 @@ public class Control : MonoBehaviour {
 
 	void Start () {
    		ctrl.InitController();
+		if( PuntoControlS.Carg == true ){ PuntoControlS.Carg = false; this.transform.position = INICIO.PosTemp2; } //posicion guardada
     }
     void Update () {
 

@@ -168,6 +168,12 @@ public class Idiomas : MonoBehaviour {
 		
 		}
 		
+		// The Error panel shows the message of the last refused action, already written in the chosen language.
+		if(gameObject.name == "Error")
+		{
+			GetComponent<TextMesh>().text = INICIO.error;
+		}
+		
 		// A second Titulo block further down runs after this one in the same Update and overwrites
 		// it. An object named Titulo therefore ends each frame with the store heading.
 		if(gameObject.name == "Titulo")

@@ -613,7 +613,7 @@ public class ToqueInvent : MonoBehaviour
 							Text.text = "Dinamita";
 						}
 					}
-					if (hit.collider.gameObject.name == "OK")
+					if (hit.collider.gameObject.name == "OK" && !INICIO.Seguro)
 					{
 						INICIO.RETARD = false;
 						INICIO.Error2 = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -23,6 +24,7 @@ static class Escena
                     if (!field.IsLiteral && !field.IsInitOnly) inicio[field] = Copia(field.GetValue(null));
         }
         foreach (KeyValuePair<FieldInfo, object> field in inicio) field.Key.SetValue(null, Copia(field.Value));
+        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "juego-" + Guid.NewGuid());
     }
 
     static object Copia(object value) { return value is Array array ? array.Clone() : value; }
@@ -39,5 +41,69 @@ static class Escena
     {
         EngineHost.Touch(new Vector2(x, y), phase);
         EngineHost.Frame();
+    }
+
+    // The player's screen: the camera that carries ToqueSkin, its panels, and the Hand and Store buttons.
+    public static ToqueSkin Pantalla()
+    {
+        var cam = Con<Camera>("CamPantalla");
+        cam.gameObject.AddComponent<AudioSource>();
+        var skin = cam.gameObject.AddComponent<ToqueSkin>();
+        skin.Error = new GameObject("Error");
+        skin.Error2 = new GameObject("Error2");
+        skin.Objetiv = new GameObject("Objetiv");
+        skin.Objetivo = new GameObject("Sonido");
+        skin.Hand = Escenas.Boton("Hand", 1000, 550);
+        skin.Store = Escenas.Boton("Store", 1000, 450);
+        return skin;
+    }
+
+    // Something within the player's reach (Colisionado's box), away from the screen's buttons.
+    public static GameObject Alcance(string name)
+    {
+        var reach = Con<BoxCollider>("Alcance", 0, 0, -100);
+        reach.isTrigger = true;
+        reach.gameObject.AddComponent<Colisionado>();
+        GameObject thing = Con<BoxCollider>(name, 0, 0, -100).gameObject;
+        EngineHost.Frame();
+        return thing;
+    }
+
+    // The inventory, open: its camera with ToqueInvent and the tray behind the items.
+    public static ToqueInvent Inventario()
+    {
+        var invent = Con<Camera>("CamInventario").gameObject.AddComponent<ToqueInvent>();
+        invent.Text = Con<TextMesh>("Nombre", 0, 0, -100);
+        var tray = Con<BoxCollider>("Fondo", 500, 300, 12);
+        tray.size = new Vector3(2000, 2000, 1);
+        tray.tag = "Bandeja";
+        INICIO.BtnInvet = true;
+        return invent;
+    }
+
+    public static GameObject Objeto(string name, float x, float y)
+    {
+        var item = Con<BoxCollider>(name, x, y, 10);
+        item.size = new Vector3(60, 60, 1);
+        item.tag = "Objeto";
+        return item.gameObject;
+    }
+
+    // A slot of the inventory, just behind the items so that a touch finds the item first.
+    public static void Casilla(string name, float x, float y)
+    {
+        var slot = Con<BoxCollider>(name, x, y, 10.6f);
+        slot.size = new Vector3(80, 80, 1);
+        slot.isTrigger = true;
+        slot.gameObject.AddComponent<Casilla>();
+    }
+
+    // A finger that takes what is at one point and moves in small steps to another.
+    public static void Arrastra(float x0, float y0, float x1, float y1)
+    {
+        Toca(x0, y0, TouchPhase.Began);
+        int steps = (int)Math.Ceiling(Math.Max(Math.Abs(x1 - x0), Math.Abs(y1 - y0)) / 20);
+        for (int i = 1; i <= steps; i++) Toca(x0 + (x1 - x0) * i / steps, y0 + (y1 - y0) * i / steps, TouchPhase.Moved);
+        Toca(x1, y1, TouchPhase.Ended);
     }
 }

@@ -201,13 +201,13 @@ namespace UnityEngine
                     if (amin.x < bmax.x && bmin.x < amax.x && amin.y < bmax.y && bmin.y < amax.y && amin.z < bmax.z && bmin.z < amax.z)
                         touching.Add(contacts.Contains((b, a)) ? (b, a) : (a, b));
                 }
+            foreach ((Collider a, Collider b) in contacts)
+                if (!touching.Contains((a, b))) Pair(a, b, "OnTriggerExit");
             foreach ((Collider a, Collider b) in touching)
             {
                 if (!contacts.Contains((a, b))) Pair(a, b, "OnTriggerEnter");
                 Pair(a, b, "OnTriggerStay");
             }
-            foreach ((Collider a, Collider b) in contacts)
-                if (!touching.Contains((a, b))) Pair(a, b, "OnTriggerExit");
             contacts = touching;
         }
 
