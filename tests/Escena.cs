@@ -37,6 +37,14 @@ static class Escena
         return go.AddComponent<T>();
     }
 
+    // How many active objects have this name, taking them out of the scene to count them.
+    public static int Cuenta(string name)
+    {
+        int count = 0;
+        for (GameObject go; (go = GameObject.Find(name)) != null; count++) UnityEngine.Object.DestroyImmediate(go);
+        return count;
+    }
+
     public static void Toca(float x, float y, TouchPhase phase)
     {
         EngineHost.Touch(new Vector2(x, y), phase);

@@ -56,4 +56,33 @@ public class PartidaTests
         Assert.False(INICIO.Cargar);
         Assert.Equal(5, INICIO.Stress);
     }
+
+    [Fact]
+    public void J29_SaveAsksFirstThenWritesTheValuesAndFiller()
+    {
+        Escena.Nueva();
+        Nivel();
+        Escenas.Boton("KO", 700, 100);
+        string file = Path.Combine(Application.persistentDataPath, "s4zxs", "s4zxs.sys");
+        INICIO.Vision = 1;
+        Escenas.Tap(100, 100);
+        INICIO.Vision = 3; INICIO.Stress = 0;
+        Escenas.Tap(100, 100);
+        Assert.False(INICIO.Seguro2);
+        INICIO.Stress = 6;
+        Escenas.Tap(100, 100);
+        Assert.True(INICIO.Seguro2);
+        Escenas.Tap(700, 100);
+        Assert.False(INICIO.Seguro2 || File.Exists(file));
+
+        INICIO.Medicina4 = 1; INICIO.INTER[99] = 5; INICIO.Bomba = 2;
+        Escenas.Tap(100, 100);
+        Escenas.Tap(300, 100);
+        Assert.True(INICIO.Cont);
+        Assert.False(INICIO.Salvar);
+        string[] lines = File.ReadAllLines(file);
+        Assert.Equal(409, lines.Length);
+        Assert.Equal(new[] { "5", "2", "6", "1", "3", "2" }, new[] { lines[128], lines[129], lines[130], lines[146], lines[149], lines[158] });
+        Assert.All(lines[159..], line => Assert.Contains(line, INICIO.a));
+    }
 }
