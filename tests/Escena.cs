@@ -45,6 +45,33 @@ static class Escena
         return count;
     }
 
+    // A finger held on a screen point for a while, then lifted.
+    public static void Sostiene(float x, float y, float seconds)
+    {
+        EngineHost.Touch(new Vector2(x, y), TouchPhase.Began);
+        EngineHost.Run(seconds);
+        Toca(x, y, TouchPhase.Ended);
+    }
+
+    public static GameObject[] Objs(int count)
+    {
+        var objs = new GameObject[count];
+        for (int i = 0; i < count; i++) objs[i] = new GameObject("o" + i);
+        return objs;
+    }
+
+    // The held-item display with its panels and the 36 item pictures.
+    public static Equipados Equipados()
+    {
+        var shown = Con<Equipados>("Equipados");
+        shown.Cam = new GameObject("Cam"); shown.Cuadro = new GameObject("Cuadro"); shown.Phone = new GameObject("Phone");
+        shown.Sube = new GameObject("Sube"); shown.Baja = new GameObject("Baja"); shown.Sure = new GameObject("Sure");
+        shown.Muerto = new GameObject("Muerto");
+        shown.Muerto.SetActive(false);
+        shown.Objs = Objs(36);
+        return shown;
+    }
+
     public static void Toca(float x, float y, TouchPhase phase)
     {
         EngineHost.Touch(new Vector2(x, y), phase);
