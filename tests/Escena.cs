@@ -60,6 +60,17 @@ static class Escena
         return objs;
     }
 
+    // The player's body: COLISION with its capsule and its four boxes.
+    public static COLISION Cuerpo()
+    {
+        var body = Con<COLISION>("Cuerpo", 0, 0, -200);
+        body.Control = Con<CapsuleCollider>("Capsula", 0, 0, -300);
+        body.Control.height = 2.14f;
+        GameObject[] boxes = Objs(4);
+        body.COLISION1 = boxes[0]; body.COLISION2 = boxes[1]; body.COLISION3 = boxes[2]; body.COLISION4 = boxes[3];
+        return body;
+    }
+
     // The held-item display with its panels and the 36 item pictures.
     public static Equipados Equipados()
     {
@@ -96,9 +107,12 @@ static class Escena
     // Something within the player's reach (Colisionado's box), away from the screen's buttons.
     public static GameObject Alcance(string name)
     {
-        var reach = Con<BoxCollider>("Alcance", 0, 0, -100);
-        reach.isTrigger = true;
-        reach.gameObject.AddComponent<Colisionado>();
+        if (GameObject.Find("Alcance") == null)
+        {
+            var reach = Con<BoxCollider>("Alcance", 0, 0, -100);
+            reach.isTrigger = true;
+            reach.gameObject.AddComponent<Colisionado>();
+        }
         GameObject thing = Con<BoxCollider>(name, 0, 0, -100).gameObject;
         EngineHost.Frame();
         return thing;

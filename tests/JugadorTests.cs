@@ -96,12 +96,9 @@ public class JugadorTests
         Escenas.Boton("BAJA", 100, 100);
         Escenas.Boton("SUBE", 300, 100);
         Equipados shown = Escena.Equipados();
-        var body = Escena.Con<COLISION>("Cuerpo", 0, 0, -100);
-        body.Control = Escena.Con<CapsuleCollider>("Capsula", 0, 0, -200);
-        body.Control.height = 2.14f;
-        GameObject[] boxes = Escena.Objs(4);
-        body.COLISION1 = boxes[0]; body.COLISION2 = boxes[1]; body.COLISION3 = boxes[2]; body.COLISION4 = boxes[3];
-        var feet = Escena.Con<BoxCollider>("Pies", 0, 0, -300);
+        COLISION body = Escena.Cuerpo();
+        GameObject[] boxes = { body.COLISION1, body.COLISION2, body.COLISION3, body.COLISION4 };
+        var feet = Escena.Con<BoxCollider>("Pies", 0, 0, -400);
         feet.gameObject.AddComponent<Contacto>();
 
         Escenas.Tap(100, 100);
