@@ -10,11 +10,12 @@ public class INICIO : MonoBehaviour {
 	public static int Trapo, Fuse, Placa, Alcohol, Llave1, Llave2, Llave3, Llave4, Llave5;
 	public static int Medicina, Medicina2, Medicina3, Medicina4, Linterna, Pilas, LinternaBateria, Palo;
 	public static int Garrafa, GarrafaF, GarrafaTrapo, Jeringa, Carne, Mechero, Book, Tijeras, Pala, Pala1, Pala2;
-	public static int Sierra, Destor, Barra, Tubo, TuboTig, Dinamita, Bomba, Perro, Vision;
+	public static int Sierra, Destor, Barra, Tubo, TuboTig, Dinamita, Bomba;
 
 	// A new game sets 4; the tutorial does not set it.
 	public static int Stress = 4;
 	public static int Energy;
+	public static int Perro, Vision;
 	public static int Idioma;
 	public static int ObjetivoCarga;
 	public static int SueloPisa;

@@ -161,7 +161,7 @@ public class MenuTests
             INICIO.Idioma = idioma;
             EngineHost.Frame();
             var shown = new[] { dos.ING.activeSelf, dos.ESP.activeSelf, dos.POR.activeSelf, dos.RUS.activeSelf };
-            Assert.Equal(1, Array.FindAll(shown, on => on).Length);
+            Assert.Single(Array.FindAll(shown, on => on));
             Assert.True(shown[idioma]);
             Assert.Equal(dead[idioma], texts[9].text);
             Assert.Equal(store[idioma], texts[6].text);
@@ -295,7 +295,7 @@ public class MenuTests
         EngineHost.Run(5.1f);
         Assert.True(conexion.btn.activeSelf);
         Assert.Equal(3, Energia.s);
-        Assert.Equal(1, Array.FindAll(new[] { conexion.btn1, conexion.btn2, conexion.btn3 }, b => b.activeSelf).Length);
+        Assert.Single(Array.FindAll(new[] { conexion.btn1, conexion.btn2, conexion.btn3 }, b => b.activeSelf));
 
         HttpListener site = Sitio(port);
         EngineHost.Run(5.1f);
