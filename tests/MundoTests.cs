@@ -166,7 +166,7 @@ public class MundoTests
     }
 
     [Fact]
-    public void J28_TheLiftNeedsTheFuseThenItsButtonTakesTheTouchExit()
+    public void TheLiftNeedsTheFuseThenItsButtonTakesTheTouchExit()
     {
         Escena.Nueva();
         ToqueSkin skin = Escena.Pantalla();
