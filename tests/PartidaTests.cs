@@ -85,4 +85,19 @@ public class PartidaTests
         Assert.Equal(new[] { "5", "2", "6", "1", "3", "2" }, new[] { lines[128], lines[129], lines[130], lines[146], lines[149], lines[158] });
         Assert.All(lines[159..], line => Assert.Contains(line, INICIO.a));
     }
+
+    [Fact]
+    public void LoadWhileTheOptionsAreOpenRestoresButKeepsAsking()
+    {
+        Escena.Nueva();
+        Nivel();
+        INICIO.Stress = 8;
+        INICIO.Salvar = true;
+        EngineHost.Frame();
+        INICIO.Stress = 3; INICIO.Opt = true; INICIO.Cargar = true;
+        EngineHost.Frame();
+        Assert.Equal(8, INICIO.Stress);
+        Assert.True(INICIO.Cargar);
+        Assert.False(PuntoControlS.Carg);
+    }
 }
