@@ -136,7 +136,7 @@ namespace UnityEngine
             obj.destroyed = true;
         }
 
-        internal static IEnumerable<Collider> Colliders()
+        internal static List<Collider> Colliders()
         {
             return scene.ToArray().SelectMany(go => go.components.OfType<Collider>()).Where(c => c.Live).ToList();
         }
@@ -189,7 +189,7 @@ namespace UnityEngine
 
         static void Triggers()
         {
-            List<Collider> all = Colliders().ToList();
+            List<Collider> all = Colliders();
             var touching = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < all.Count; i++)
                 for (int j = i + 1; j < all.Count; j++)
