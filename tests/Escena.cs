@@ -53,6 +53,14 @@ static class Escena
         Toca(x, y, TouchPhase.Ended);
     }
 
+    // An object that starts hidden.
+    public static GameObject Oculto(string name)
+    {
+        var go = new GameObject(name);
+        go.SetActive(false);
+        return go;
+    }
+
     public static GameObject[] Objs(int count)
     {
         var objs = new GameObject[count];
@@ -77,8 +85,7 @@ static class Escena
         var shown = Con<Equipados>("Equipados");
         shown.Cam = new GameObject("Cam"); shown.Cuadro = new GameObject("Cuadro"); shown.Phone = new GameObject("Phone");
         shown.Sube = new GameObject("Sube"); shown.Baja = new GameObject("Baja"); shown.Sure = new GameObject("Sure");
-        shown.Muerto = new GameObject("Muerto");
-        shown.Muerto.SetActive(false);
+        shown.Muerto = Oculto("Muerto");
         shown.Objs = Objs(36);
         return shown;
     }

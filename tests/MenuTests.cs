@@ -278,8 +278,7 @@ public class MenuTests
     static Conexion Conectado()
     {
         var conexion = Escena.Con<Conexion>("Conexion");
-        conexion.btn1 = new GameObject("b1"); conexion.btn2 = new GameObject("b2"); conexion.btn3 = new GameObject("b3");
-        foreach (GameObject b in new[] { conexion.btn1, conexion.btn2, conexion.btn3 }) b.SetActive(false);
+        conexion.btn1 = Escena.Oculto("b1"); conexion.btn2 = Escena.Oculto("b2"); conexion.btn3 = Escena.Oculto("b3");
         return conexion;
     }
 
@@ -344,12 +343,11 @@ public class MenuTests
     {
         Escena.Nueva();
         var banner = Escena.Con<ActivaBanner>("Banner");
-        banner.A = new GameObject("A"); banner.B = new GameObject("B"); banner.Tiempo = 1; banner.Tiempo2 = 2;
-        banner.A.SetActive(false); banner.B.SetActive(false);
+        banner.A = Escena.Oculto("A"); banner.B = Escena.Oculto("B"); banner.Tiempo = 1; banner.Tiempo2 = 2;
         var inter = Escena.Con<ActivaIntersicial>("Intersicial");
-        inter.A = new GameObject("IA"); inter.A.SetActive(false); inter.Tiempo = 3;
+        inter.A = Escena.Oculto("IA"); inter.Tiempo = 3;
         var cam = Escena.Con<ActivaCam>("ActivaCam");
-        cam.Cam = new GameObject("Cam"); cam.Cam.SetActive(false);
+        cam.Cam = Escena.Oculto("Cam");
         Escena.Con<GeneraAnuncios>("Anuncios").Objetivo = new GameObject("Anuncio");
         var pantalla = Escena.Con<screen>("screen");
         pantalla.btn1 = new GameObject("btn1"); pantalla.btn2 = new GameObject("btn2"); pantalla.btn3 = new GameObject("btn3");

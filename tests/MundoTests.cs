@@ -19,13 +19,6 @@ public class MundoTests
         return cosa;
     }
 
-    static GameObject Oculto(string name)
-    {
-        var go = new GameObject(name);
-        go.SetActive(false);
-        return go;
-    }
-
     [Fact]
     public void J26_HandlesToggleDoorsAndLockedOnesNeedTheirKey()
     {
@@ -34,7 +27,7 @@ public class MundoTests
         var padlocks = Escena.Con<Generar>("GeneraCandado");
         padlocks.Objetivo = new GameObject("Candado");
         var door = Escena.Con<DoorOn>("Door");
-        door.ID = 5; door.Anix = door.gameObject.AddComponent<Animator>(); door.Obj = Oculto("Hoja");
+        door.ID = 5; door.Anix = door.gameObject.AddComponent<Animator>(); door.Obj = Escena.Oculto("Hoja");
         var zombieDoor = Escena.Con<DoorOn>("DoorZombie");
         zombieDoor.ID = 5; zombieDoor.Anix = zombieDoor.gameObject.AddComponent<Animator>();
         INICIO.Vision = 1;
@@ -100,7 +93,7 @@ public class MundoTests
         horse.ANIX = horse.gameObject.AddComponent<Animator>();
         Lejos<DestruiConInter>().ID = 54;
         var shown = Lejos<ActInterOBJ>();
-        shown.ID = 55; shown.Obj = Oculto("O55");
+        shown.ID = 55; shown.Obj = Escena.Oculto("O55");
         var hidden = Lejos<ActivaConInter>();
         hidden.ID = 56; hidden.Obj = new GameObject("O56");
         var gone = Lejos<DesactivaINter>();
@@ -267,7 +260,7 @@ public class MundoTests
 
         GameObject farmer = Escena.Alcance("Farmer");
         HablaFarmer talk = farmer.AddComponent<HablaFarmer>();
-        talk.v = Oculto("v");
+        talk.v = Escena.Oculto("v");
         Usa("Farmer");
         Assert.True(talk.v.activeSelf);
         Assert.False(farmer.GetComponent<BoxCollider>().enabled);
@@ -350,7 +343,7 @@ public class MundoTests
         var fire = Escena.Con<Fires>("Fires");
         var anim = fire.gameObject.AddComponent<Animator>();
         anim.enabled = false;
-        fire.Garrafa = new GameObject("G"); fire.Fuego = new GameObject("F"); fire.Mecha = Oculto("M");
+        fire.Garrafa = new GameObject("G"); fire.Fuego = new GameObject("F"); fire.Mecha = Escena.Oculto("M");
         fire.Maderas = new GameObject("Ma"); fire.FireOIn = new GameObject("FI"); fire.Decal = new GameObject("D");
         EngineHost.Frame();
         Assert.False(fire.Garrafa.activeSelf);
@@ -377,7 +370,7 @@ public class MundoTests
         GameObject spot = Usa("Bomba", "Pala");
         Assert.Equal(("You can not do that!", 0), (INICIO.error, INICIO.Bomba));
         var bomb = spot.AddComponent<Bomba>();
-        bomb.Muro = new GameObject("Muro"); bomb.Din = Oculto("Din"); bomb.Mech = Oculto("Mech"); bomb.Objetivo = new GameObject("Boom");
+        bomb.Muro = new GameObject("Muro"); bomb.Din = Escena.Oculto("Din"); bomb.Mech = Escena.Oculto("Mech"); bomb.Objetivo = new GameObject("Boom");
         Escenas.Tap(1000, 550);
         EngineHost.Frame();
         Assert.Equal(0, INICIO.Bomba);
@@ -499,11 +492,9 @@ public class MundoTests
         Escena.Nueva();
         string file = Path.Combine(Application.persistentDataPath, "s4zxs", "s4zxs.sys");
         new GameObject("Punto").AddComponent<PuntoControlS>();
-        GameObject bought = new GameObject("Comprado");
-        bought.SetActive(false);
+        GameObject bought = Escena.Oculto("Comprado");
         bought.AddComponent<Comprado>();
-        GameObject reward = new GameObject("AAA");
-        reward.SetActive(false);
+        GameObject reward = Escena.Oculto("AAA");
         reward.AddComponent<AAA>();
         EngineHost.Frame();
         Assert.False(File.Exists(file));
