@@ -16,21 +16,24 @@ public class Conexion : MonoBehaviour {
     public float Espera = 1;
     public static string[] Publi = new string[]{"", "", ""};
     /// <summary>
-    /// Any exception while opening the URL counts as offline: btn is shown and Energia.s is set to
-    /// 3. If ACTUALIZAR is set, it also opens the store page and quits.
+    /// The site is opened off the main thread, and this waits for it a frame at a time, so the game
+    /// goes on meanwhile. Any exception while opening the URL counts as offline: btn is shown and
+    /// Energia.s is set to 3. If ACTUALIZAR is set, it also opens the store page and quits.
     /// </summary>
-    public bool CheckForInternetConnection()
+    public IEnumerator CheckForInternetConnection()
     {
         const bool tru = true;
+        var client = new WebClient();
+        var open = client.OpenReadTaskAsync("http://www.studio.example");
+        while (!open.IsCompleted) yield return null;
         try
         {
-            using (var client = new WebClient())
-            using (var stream = client.OpenRead("http://www.studio.example"))
+            using (client)
+            using (var stream = open.Result)
             {
                 NETs = true;
                 btn.SetActive(false);
                 INICIO.Generawww = true;
-                return true;
             }
         }
         catch (Exception) {
@@ -42,7 +45,6 @@ public class Conexion : MonoBehaviour {
                 Application.OpenURL("https://play.google.com/store/apps/details?id=APP_ID");
                 Application.Quit();
             }
-            return false;
         }
     }
     /// <summary>
@@ -55,7 +57,7 @@ public class Conexion : MonoBehaviour {
         if (r == 1) btn = btn2;
         if (r == 2) btn = btn3;
         yield return new WaitForSeconds(30);
-        CheckForInternetConnection();
+        yield return StartCoroutine(CheckForInternetConnection());
         con = false;
     }
     public void Update() {
@@ -71,8 +73,8 @@ public class Conexion : MonoBehaviour {
         if (!con) {
             con = true;
             yield return new WaitForSeconds(Espera);
+            yield return StartCoroutine(CheckForInternetConnection());
             con = false;
-            CheckForInternetConnection();
         }
     }
 }

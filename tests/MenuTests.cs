@@ -1,6 +1,9 @@
 using System;
+using System.Collections;
+using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
@@ -266,13 +269,23 @@ public class MenuTests
         return port;
     }
 
-    static HttpListener Sitio(int port)
+    static HttpListener Sitio(int port, int lento = 0)
     {
         var site = new HttpListener();
         site.Prefixes.Add("http://*:" + port + "/");
         site.Start();
-        Task.Run(() => { while (site.IsListening) { var context = site.GetContext(); context.Response.StatusCode = 200; context.Response.Close(); } });
+        Task.Run(() => { while (site.IsListening) { var context = site.GetContext(); Thread.Sleep(lento); context.Response.StatusCode = 200; context.Response.Close(); } });
         return site;
+    }
+
+    // The check answers while frames go on: runs frames, a little apart and with the game's clock held, until it has.
+    static void Hasta(Func<bool> hecho)
+    {
+        float paso = Time.deltaTime;
+        Time.deltaTime = 0;
+        for (int i = 0; i < 2000 && !hecho(); i++) { Thread.Sleep(2); EngineHost.Frame(); }
+        Time.deltaTime = paso;
+        Assert.True(hecho());
     }
 
     static Conexion Conectado()
@@ -292,20 +305,24 @@ public class MenuTests
         Energia.s = 0;
 
         EngineHost.Run(5.1f);
-        Assert.True(conexion.btn.activeSelf);
+        Hasta(() => conexion.btn != null && conexion.btn.activeSelf);
         Assert.Equal(3, Energia.s);
         Assert.Single(Array.FindAll(new[] { conexion.btn1, conexion.btn2, conexion.btn3 }, b => b.activeSelf));
 
-        HttpListener site = Sitio(port);
+        HttpListener site = Sitio(port, 1000);
+        var reloj = Stopwatch.StartNew();
         EngineHost.Run(5.1f);
-        Assert.False(conexion.btn.activeSelf);
+        Assert.True(reloj.ElapsedMilliseconds < 500);
+        Hasta(() => !conexion.btn.activeSelf);
+        EngineHost.Frame();
         Assert.Equal(1, Escena.Cuenta("Web(Clone)"));
         EngineHost.Run(25);
+        Hasta(() => GameObject.Find("Web(Clone)") != null);
         site.Stop();
         EngineHost.Run(90);
         Assert.True(Conexion.NETs);
         EngineHost.Run(6);
-        Assert.False(Conexion.NETs);
+        Hasta(() => !Conexion.NETs);
     }
 
     [Fact]
@@ -313,16 +330,18 @@ public class MenuTests
     {
         Escena.Nueva();
         int port = Proxy();
-        Conectado();
+        Conexion conexion = Conectado();
         Escenas.Menu();
         Escenas.Boton("Conect", 100, 100);
-        EngineHost.Run(7);
+        EngineHost.Run(5.1f);
+        Hasta(() => conexion.btn.activeSelf);
+        EngineHost.Run(1.9f);
         Escenas.Tap(100, 100);
         EngineHost.Run(4);
         HttpListener site = Sitio(port);
         EngineHost.Run(1.5f);
+        Hasta(() => Conexion.NETs);
         site.Stop();
-        Assert.True(Conexion.NETs);
     }
 
     [Fact]
@@ -333,7 +352,9 @@ public class MenuTests
         var conexion = Escena.Con<Conexion>("Conexion");
         conexion.btn = new GameObject("btn");
         INICIO.ACTUALIZAR = true;
-        Assert.False(conexion.CheckForInternetConnection());
+        IEnumerator check = conexion.CheckForInternetConnection();
+        while (check.MoveNext()) Thread.Sleep(1);
+        Assert.False(Conexion.NETs);
         Assert.True(EngineHost.QuitAsked);
         Assert.EndsWith("id=APP_ID", EngineHost.OpenedURL);
     }

@@ -89,8 +89,11 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
+    // A coroutine that yields another one's Coroutine waits until that one has finished.
     public sealed class Coroutine
     {
+        internal bool done;
+
         internal Coroutine() { }
     }
 

@@ -18,7 +18,7 @@ namespace UnityEngine
             public long frame;
             public double due;
             public AsyncOperation load;
-            public bool done;
+            public Coroutine handle = new Coroutine(), wait;
         }
 
         internal static readonly List<GameObject> scene = new List<GameObject>();
@@ -70,8 +70,8 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours(true)) Send(b, "Update");
             foreach (Routine r in routines.ToArray())
             {
-                if (r.done || r.owner.destroyed) routines.Remove(r);
-                else if (r.frame < frame && now >= r.due - 1e-6 && (r.load == null || r.load.isDone)) Step(r);
+                if (r.handle.done || r.owner.destroyed) routines.Remove(r);
+                else if (r.frame < frame && now >= r.due - 1e-6 && (r.load == null || r.load.isDone) && (r.wait == null || r.wait.done)) Step(r);
             }
             foreach (MonoBehaviour b in Behaviours(true)) Send(b, "LateUpdate");
             foreach (MonoBehaviour b in Behaviours(true)) Send(b, "OnGUI");
@@ -114,7 +114,7 @@ namespace UnityEngine
             var r = new Routine { owner = owner, body = body };
             routines.Add(r);
             Step(r);
-            return new Coroutine();
+            return r.handle;
         }
 
         internal static void Destroy(Object obj, float delay)
@@ -173,18 +173,19 @@ namespace UnityEngine
         {
             try
             {
-                if (!r.body.MoveNext()) { r.done = true; return; }
+                if (!r.body.MoveNext()) { r.handle.done = true; return; }
             }
             catch (Exception e)
             {
                 Console.WriteLine(r.owner.GetType().Name + " coroutine: " + e);
-                r.done = true;
+                r.handle.done = true;
                 return;
             }
             object wait = r.body.Current;
             r.frame = frame;
             r.due = wait is WaitForSeconds seconds ? now + seconds.seconds : 0;
             r.load = wait as AsyncOperation;
+            r.wait = wait as Coroutine;
         }
 
         static void Triggers()
