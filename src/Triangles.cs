@@ -24,7 +24,7 @@ public class Triangles : MonoBehaviour {
   }
   /// <summary>
   /// Returns the cached meshes when they exist and cover exactly totalWidth*totalHeight triangles;
-  /// otherwise builds new ones, one triangle per pixel.
+  /// otherwise frees the old ones and builds new ones, one triangle per pixel.
   /// </summary>
   public static Mesh[] GetMeshes(int totalWidth, int totalHeight) {
     Mesh[] result;
@@ -35,6 +35,7 @@ public class Triangles : MonoBehaviour {
       var triCount = totalWidth*totalHeight;
         
       currentTris = triCount;
+      Cleanup();
       // Example: 320x240 is 76800 triangles, so ceil(76800/21666) gives 4 meshes, and the last one
       // holds 76800 - 3*21666 = 11802.
       var numberOfArraysNeeded = Mathf.CeilToInt(1f*triCount/(1f*maxArraySize));

@@ -190,8 +190,8 @@ public class toque : MonoBehaviour {
 					INICIO.Tijeras  = 1;
 					Destroy(Control.COLISION);
 				}
-				if (hit.collider.gameObject.name == "FuseCoge") {
-					if(Control.COLISION.name == "Fuse")Genera();
+				if (hit.collider.gameObject.name == "FuseCoge" && Control.COLISION.name == "Fuse") {
+					Genera();
 					INICIO.Fuse  = 1;
 					Destroy(Control.COLISION);
 				}
@@ -424,7 +424,7 @@ public class toque : MonoBehaviour {
 						
 					if(COLISION.cy != null)
 					{
-					if (INICIO.Equipo1 != null) {
+					if (INICIO.Equipo1 != null && hit.collider.gameObject.tag != "Cerrado" && COLISION.cy.tag != "Ascensor") {
 						return;
 					}
 

@@ -54,7 +54,7 @@ public class MundoTests
     }
 
     [Fact]
-    public void ToquesHandleTogglesTheDoorThePlayerTouchesWithEmptyHands()
+    public void ToquesHandleTogglesWithEmptyHandsAndTakesTheKeyOrTheFuse()
     {
         Escena.Nueva();
         Escenas.Menu();
@@ -72,6 +72,12 @@ public class MundoTests
         INICIO.Equipo1 = new GameObject("Llave1");
         Escenas.Tap(100, 100);
         Assert.Equal(1, INICIO.INTER[3]);
+        GameObject.Find("Picaporte").tag = "Cerrado"; door.tag = "Untagged"; INICIO.LinON = true;
+        Escenas.Tap(100, 100);
+        Assert.Equal((2, 0, "Abierto"), (INICIO.Llave1, INICIO.INTER[3], GameObject.Find("Picaporte").tag));
+        GameObject.Find("Marco").tag = "Ascensor"; INICIO.Equipo1 = new GameObject("Fuse");
+        Escenas.Tap(100, 100);
+        Assert.Equal((2, 1), (INICIO.Fuse, INICIO.INTER[3]));
     }
 
     [Fact]
@@ -516,6 +522,9 @@ public class MundoTests
         Assert.Equal(4, meshes.Length);
         Assert.Equal(3 * 11802, meshes[3].triangles.Length);
         Assert.Same(meshes, Triangles.GetMeshes(240, 320));
+        Mesh first = meshes[0];
+        Assert.Single(Triangles.GetMeshes(10, 10));
+        Assert.True(first == null);
         Assert.Equal((0f, 0f, 1f), (Triangles.GetMesh(1, 6, 4, 2).vertices[0].x, Triangles.GetMesh(1, 6, 4, 2).vertices[0].y, Triangles.GetMesh(1, 6, 4, 2).vertices[0].z));
         Triangles.Cleanup();
         Assert.True(meshes[0] == null && !Triangles.HasMeshes());

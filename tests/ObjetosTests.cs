@@ -72,6 +72,7 @@ public class ObjetosTests
         Escenas.Menu().GetComponent<toque>().Objetivo = new GameObject("Sonido");
         Escenas.Boton("PilasCoge", 100, 100);
         Escenas.Boton("Llave1Coger", 300, 100);
+        Escenas.Boton("FuseCoge", 500, 100);
         Escenas.Jugador().transform.position = new Vector3(0, 0, -100);
         var pilas = Escena.Con<BoxCollider>("Pilas", 0, 0, -100);
         pilas.isTrigger = true;
@@ -85,6 +86,10 @@ public class ObjetosTests
         EngineHost.Frame();
         Escenas.Tap(300, 100);
         Assert.Equal((0, true), (INICIO.Llave1, INICIO.Error));
+        INICIO.RETARD = false; INICIO.Error = false;
+        Escenas.Tap(500, 100);
+        EngineHost.Frame();
+        Assert.Equal((0, true), (INICIO.Fuse, GameObject.Find("Llave1") != null));
     }
 
     [Fact]
