@@ -10,7 +10,7 @@ public DesactivaINter(){
 
 	// Use this for initialization
 	public void Start () {
-		if(INICIO.INTER[ID] != 0) Obj.SetActive(false);
+		if(INICIO.INTER[ID] != 0) { Obj.SetActive(false); enabled = false; }
 	}
 	
 	// Update is called once per frame
