@@ -14,12 +14,11 @@ public class ActivPerro : MonoBehaviour {
 		}
 
 	void OnTriggerStay( Collider other ){
-		bool lucesS = true;
 
 		if(INICIO.Perro == 3) Anix.SetInteger("Estados",3);
         else if( other.tag == "Player" &&  INICIO.Stress <= 0 ){ Anix.SetInteger("Estados",2);  INICIO.Perro = 2;}
 
-		else if( other.tag == "Player" &&  INICIO.Perro == 0 && this.gameObject.name == "PerroLuz" && INICIO.LinON == lucesS){ Anix.SetInteger("Estados",1); INICIO.Perro = 1;}
+		else if( other.tag == "Player" &&  INICIO.Perro == 0 && this.gameObject.name == "PerroLuz" && INICIO.LinON == true){ Anix.SetInteger("Estados",1); INICIO.Perro = 1;}
 
 		else {
 			if(other.tag == "Player" &&  INICIO.Perro == 0 && this.gameObject.name == "Perro"){ Anix.SetInteger("Estados",1); INICIO.Perro = 1;}

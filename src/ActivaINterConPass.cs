@@ -9,14 +9,13 @@ public class ActivaINterConPass : MonoBehaviour {
 		Destroy(this.gameObject);
 		}
 		void OnTriggerEnter( Collider Col ){		
-		bool encendida = true;              
               		if(Desac == false)
                     if(INICIO.INTER[ ID ] == 0 )
                        if(Col.tag == "Player" ){           
                        INICIO.INTER[ ID ] = 1 ;
                        }                              
 
-                  if(Desac == encendida)
+                  if(Desac == true)
                     if(INICIO.INTER[ ID ] == 1 )
                        if(Col.tag == "Player" ){           
                        INICIO.INTER[ ID ] = 0 ;

@@ -6,8 +6,7 @@ public class Animax : MonoBehaviour {
     public bool INs = false;
     public void Start() { }
     public void Update() {
-        const bool tru = true;
         // INICIO.NoUso is copied from INs every frame.
-        if (INs == tru) INICIO.NoUso = true; else INICIO.NoUso = false;
+        if (INs == true) INICIO.NoUso = true; else INICIO.NoUso = false;
     }
 }

@@ -18,8 +18,7 @@ public class COLISION : MonoBehaviour {
 		// Update is called once per frame
 		void Update () {
 
-		bool kb = true;
-		if( INICIO.BAJA == kb){
+		if( INICIO.BAJA == true){
 		if(Control.height > 0.8f){
 		Control.height -= 10 * Time.deltaTime;		                                  
 		INICIO.Caida = false;      

@@ -22,11 +22,10 @@ public Colisionado(){
 	
 	public void OnTriggerStay(Collider other){
 		
-		bool c = true;
 		colisi = other.gameObject;
 		if(colisi.tag == "NOVer"){NoCoge = true;}
 		else{
-			if(NoCoge == c){return;}
+			if(NoCoge == true){return;}
 		if(colisi.name == "PlatoCarne" && INICIO.Carne < 3){
 			colisiOK = colisi;
 		Coger = true;}

@@ -22,7 +22,6 @@ public class Conexion : MonoBehaviour {
     /// </summary>
     public IEnumerator CheckForInternetConnection()
     {
-        const bool tru = true;
         var client = new WebClient();
         var open = client.OpenReadTaskAsync("http://www.studio.example");
         while (!open.IsCompleted) yield return null;
@@ -40,7 +39,7 @@ public class Conexion : MonoBehaviour {
             NETs = false;
             btn.SetActive(true);
             Energia.s = 3;
-            if (INICIO.ACTUALIZAR == tru)
+            if (INICIO.ACTUALIZAR == true)
             {
                 Application.OpenURL("https://play.google.com/store/apps/details?id=APP_ID");
                 Application.Quit();
@@ -61,10 +60,9 @@ public class Conexion : MonoBehaviour {
         con = false;
     }
     public void Update() {
-    const bool tru = true;
         // Polls every 5 s while offline and every 120 s while online.
         if (!NETs) Espera = 5;
-        if (NETs == tru) Espera = 120;
+        if (NETs == true) Espera = 120;
         StartCoroutine(conect());
     }
     public IEnumerator conect() {

@@ -30,36 +30,35 @@ public class Control : MonoBehaviour {
     }
     void Update () {
 
-		bool ff = true; //no borrar
 
       if( INICIO.Stress <= 0 ){INICIO.Stress = 0; ANIX.SetInteger("Estados",4);  Destroy(this);}
 	    else
-	    {	if( INICIO.START == ff ) //no borrar //inica posicion
+	    {	if( INICIO.START == true ) //no borrar //inica posicion
 	    	{ INICIO.START = false; this.transform.position = new Vector3( -11.54f, 2.674f, -13.07f ); }
 
 
            if(INs == false){ANIX.SetInteger("Estados", 2); INs = true; return;}
            if(INICIO.CONTACTO == false){ ANIX.SetInteger("Estados", 1);} else{
 
-			if(INs == ff && Walk == false){
+			if(INs == true && Walk == false){
 				ANIX.SetInteger ("Estados", 1);
 			    ANIX.speed = 1;
 			}
 
-			if(INs == ff && Walk == ff){
+			if(INs == true && Walk == true){
 				ANIX.SetInteger ("Estados", 3);
 				ANIX.speed = Speed;
 			}
 		}
 
-		if(screen.toc == ff) return; //para clicar en touchScreen
-		if(INICIO.Cargar == ff) return; //para desactivar al abrir pantalla cargar
-		if(INICIO.BtnInvet == ff) return; //para desactivar con opciones
-		if( INICIO.Opt == ff || INICIO.BUY == ff || INICIO.NoUso == ff ) return; //para desactivar con opciones
+		if(screen.toc == true) return; //para clicar en touchScreen
+		if(INICIO.Cargar == true) return; //para desactivar al abrir pantalla cargar
+		if(INICIO.BtnInvet == true) return; //para desactivar con opciones
+		if( INICIO.Opt == true || INICIO.BUY == true || INICIO.NoUso == true ) return; //para desactivar con opciones
 
 	     if(INICIO.BAJA == false) speed = 3.2f; else speed = 1; //Si estas a rastras la velocidad disminuye
 
-		if( INICIO.Jump == ff && INICIO.CanJump == false ) Retardo();//Salto //no borrar
+		if( INICIO.Jump == true && INICIO.CanJump == false ) Retardo();//Salto //no borrar
 
 		INICIO.PosTemp = this.gameObject.transform.position; //Guardar la posicion no borrar
 
@@ -110,7 +109,7 @@ public class Control : MonoBehaviour {
 	    TouchStick.StickDir stickZoneDir = stickZone.GetDigitalDir(true);
 		Vector3 stickZoneVec = stickZone.GetVec3d(false, 0 );			
         
-		if(INICIO.BAJA == false) if(INICIO.CONTACTO == ff && Pulsa == false )
+		if(INICIO.BAJA == false) if(INICIO.CONTACTO == true && Pulsa == false )
        	{INICIO.Jump = true; Pulsa = true;}
 		}	
 		else    Pulsa = false;

@@ -22,23 +22,22 @@ public class Energia : MonoBehaviour {
         if (this.gameObject.name == "Barra") { restaEner(); }    
     }
     public void Update(){
-        bool x = true;
         
         Ritmo = 9;
         if (INICIO.Stress >= 0 && INICIO.Stress <= 3) { Ritmo = 9; } else 
         if (INICIO.Stress >= 4 && INICIO.Stress <= 6) { Ritmo = 7; } else 
         if (INICIO.Stress >= 7 && INICIO.Stress <= 9) { Ritmo = 5; };
         
-        if (INICIO.LeeStress == x) { INICIO.LeeStress = false; restaStress(); };
+        if (INICIO.LeeStress == true) { INICIO.LeeStress = false; restaStress(); };
         if (Warning != null) { 
-            if(cas2 == x){ restaStress(); cas2 = false; }
+            if(cas2 == true){ restaStress(); cas2 = false; }
             if (this.gameObject.name == "BarraStress") { if (INICIO.Stress > 0 && INICIO.Stress < 2) { Warning.SetActive(true); } else { Warning.SetActive(false); }; }
             if (this.gameObject.name == "Barra") { if (INICIO.Energy <= 3) { Warning.SetActive(true); } else { Warning.SetActive(false); }; }
             
         };
         
         //FLASHLIGHT COUNTER
-        if (this.gameObject.name == "Barra" && INICIO.LinON == x) { 
+        if (this.gameObject.name == "Barra" && INICIO.LinON == true) { 
             is2 += (0.01f * Time.deltaTime); 
             if (is2 >= 100) { is2 = 0; INICIO.Energy--; is2 = 0; restaEner();  }; 
         };

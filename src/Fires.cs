@@ -44,7 +44,6 @@ public class Fires : MonoBehaviour {
     
     void Update () {
 
-        bool Detectado = true;
 
         
         if (INICIO.GarrafaTrapo <= 1)
@@ -78,9 +77,8 @@ public class Fires : MonoBehaviour {
         
         }
         
-        // Detectado is always true, so this tests Fin alone. It runs last and overrides the stage
-        // blocks in the same frame.
-        if(Fin == Detectado)
+        // This runs last and overrides the stage blocks in the same frame.
+        if(Fin == true)
         {
         Garrafa.SetActive (false);
         Fuego.SetActive (false);

@@ -13,10 +13,9 @@ public class Generar : MonoBehaviour {
     void Update () {
     
     
-    bool Detectado = true;
         
         
-        if(INICIO.GeneCand == Detectado)
+        if(INICIO.GeneCand == true)
         {
             if (gameObject.name == "GeneraCandado") {
             GameObject vacio;
@@ -31,7 +30,7 @@ public class Generar : MonoBehaviour {
         }
         
         
-        if(INICIO.GeneCand2 == Detectado)
+        if(INICIO.GeneCand2 == true)
         {
             if (gameObject.name == "GeneraCandado2") {
             GameObject vacio2;
@@ -44,7 +43,7 @@ public class Generar : MonoBehaviour {
         }
         
         
-         if(INICIO.Tono== Detectado)
+         if(INICIO.Tono== true)
         {
             if (gameObject.name == "Phone") {
             GameObject vacio3;
@@ -56,7 +55,7 @@ public class Generar : MonoBehaviour {
             
         }
         
-         if(INICIO.Generawww == Detectado)
+         if(INICIO.Generawww == true)
         {
             if (gameObject.name == "GeneraWWW") {
             GameObject vacio4;

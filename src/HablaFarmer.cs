@@ -13,11 +13,10 @@ public HablaFarmer(){
 	
 	// Update is called once per frame
 	public void Update () {
-		bool c = true;
-		if(INICIO.Habla == c){ 
+		if(INICIO.Habla == true){ 
 			v.SetActive(true);
 			(GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;}
 	
-		if(INICIO.Habla2 == c) v.SetActive(false);
+		if(INICIO.Habla2 == true) v.SetActive(false);
 	}
 }

@@ -16,8 +16,6 @@ public class Idiomas : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-	// Always true, so comparing an error flag against it is the same as testing the flag itself.
-	bool a = true;
 	
 	
 	
@@ -116,7 +114,7 @@ public class Idiomas : MonoBehaviour {
 		if(gameObject.name == "Error3")
 		{
 		
-		if(INICIO.Idioma == 0 && INICIO.Error3 ==a)
+		if(INICIO.Idioma == 0 && INICIO.Error3 == true)
 			{
 			// Showing this English error clears Error2, and the Error2 block clears Error3, so the
 			// English branches of the two error objects cannot both keep running.
@@ -146,7 +144,7 @@ public class Idiomas : MonoBehaviour {
 		// do not.
 		if(gameObject.name == "Error2")
 		{
-		if(INICIO.Idioma == 0 && INICIO.Error2 ==a)
+		if(INICIO.Idioma == 0 && INICIO.Error2 == true)
 			{
 			INICIO.Error3 = false;
 			GetComponent<TextMesh>().text = "Insufficient electric charge!";

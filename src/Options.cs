@@ -15,7 +15,6 @@ public class Options : MonoBehaviour {
     /// them as they are.
     /// </summary>
     public void Update() {
-    const bool tru = true;
         if (INICIO.Idioma == 1) {
             Idiomas1.SetActive(false);
             Idiomas2.SetActive(true);
@@ -32,7 +31,7 @@ public class Options : MonoBehaviour {
             Idiomas3.SetActive(false);
         }
         // HD2s shows when HD is on and HD1s when it is off.
-        if (INICIO.HD == tru) {
+        if (INICIO.HD == true) {
             HD1s.SetActive(false);
             HD2s.SetActive(true);
         }
@@ -41,7 +40,7 @@ public class Options : MonoBehaviour {
             HD2s.SetActive(false);
         }
         // The Opt panel's visibility follows INICIO.Opt.
-        if (INICIO.Opt == tru) Opt.SetActive(true);
+        if (INICIO.Opt == true) Opt.SetActive(true);
         if (!INICIO.Opt) Opt.SetActive(false);
     }
 }

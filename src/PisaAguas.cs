@@ -12,7 +12,6 @@ public class PisaAguas : MonoBehaviour
 
     public void Update()
     {
-        var yep = true;
         if (!INICIO.Agua)
         {
             if (((AudioSource)GetComponent(typeof(AudioSource))).clip != Normal)
@@ -20,7 +19,7 @@ public class PisaAguas : MonoBehaviour
                 ((AudioSource)GetComponent(typeof(AudioSource))).clip = Normal;
             }
         }
-        if (INICIO.Agua == yep)
+        if (INICIO.Agua == true)
         {
             if (((AudioSource)GetComponent(typeof(AudioSource))).clip != Agua)
             {

@@ -20,9 +20,8 @@ public class PuntoControlS : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdad = true;
-        if (INICIO.Salvar == verdad) Save();
-        if (INICIO.Cargar == verdad) Load();
+        if (INICIO.Salvar == true) Save();
+        if (INICIO.Cargar == true) Load();
     }
 
     public virtual void Save()
@@ -81,12 +80,11 @@ public class PuntoControlS : MonoBehaviour
 
     public virtual void Load()
     {
-        bool verdad = true;
         if (!Directory.Exists(Ruta)) { INICIO.Cargar = false; }
         else
         {
             string[] list = File.ReadAllLines(RuntimeServices.op_Addition(Ruta, "/s4zxs.sys"));
-            if (INICIO.FirstLoad == verdad)
+            if (INICIO.FirstLoad == true)
             {
                 INICIO.Cargar = false;
                 INICIO.Cont = bool.Parse(list[133]);
@@ -159,7 +157,7 @@ public class PuntoControlS : MonoBehaviour
                 INICIO.TocarI = string.Empty;
                 if (INICIO.INTER[17] == 0) INICIO.Tijeras = 0;
                 if (INICIO.INTER[45] == 0) INICIO.Dinamita = 0;
-                if (INICIO.Opt == verdad) return;
+                if (INICIO.Opt == true) return;
                 Colisionado.Coger = false;
                 Colisionado.colisi = null;
                 INICIO.Equipo1 = GameObject.Find(INICIO.equipo);

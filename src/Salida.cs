@@ -11,10 +11,9 @@ public class Salida : MonoBehaviour {
     public int IDInterUsaToque;
     public void Start() { }
     public void Update() {
-    const bool tru = true;
         // tui lets the touch exit start only once. It fires when COLISION.ID matches
         // IDInterUsaToque while FADES is set.
-        if (UsaToque == tru && INICIO.FADES == tru && COLISION.ID == IDInterUsaToque && !tui)
+        if (UsaToque == true && INICIO.FADES == true && COLISION.ID == IDInterUsaToque && !tui)
         {
             tui = true;
             StartCoroutine(salida());
@@ -24,9 +23,8 @@ public class Salida : MonoBehaviour {
     /// Walk-in exit: it fades, records the arrival ID and scene, then loads the scene after 1.5 s.
     /// </summary>
     public IEnumerator OnTriggerEnter(Collider Col) {
-        const bool tru = true;
         // Touch exits are started from Update instead.
-        if (UsaToque == tru) yield break;
+        if (UsaToque == true) yield break;
         if ("Player" == Col.tag) {
             INICIO.FADE = true;
             INICIO.FADES = true;

@@ -16,10 +16,9 @@ public Tocar(){
 	}
 	
 	public void OnTriggerStay(Collider other){
-		bool c = true;
 		if(other.name != "Player"){
 			if(other.GetComponent(typeof(BoxCollider)) as BoxCollider != null){
-				if(!(((other.GetComponent(typeof(BoxCollider)) as BoxCollider).isTrigger == c))){
+				if(!(((other.GetComponent(typeof(BoxCollider)) as BoxCollider).isTrigger == true))){
 					if(this.gameObject.name == "Front"){ INICIO.TocarF = this.gameObject.name;}
 					if(this.gameObject.name == "Back"){ INICIO.TocarB = this.gameObject.name;}
 					if(this.gameObject.name == "Izq"){ INICIO.TocarI = this.gameObject.name;}

@@ -33,8 +33,7 @@ public class ToqueInvent : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool equality = true;
-		if (INICIO.Cargar == equality)
+		if (INICIO.Cargar == true)
 		{
 			return;
 		}
@@ -46,7 +45,7 @@ public class ToqueInvent : MonoBehaviour
 			{
 				if (Input.GetTouch(0).phase == TouchPhase.Ended)
 				{
-					if (INICIO.Eliminar == equality)
+					if (INICIO.Eliminar == true)
 					{
 						INICIO.Seguro = true;
 					}
@@ -81,7 +80,7 @@ public class ToqueInvent : MonoBehaviour
 				}
 				if (Input.GetTouch(0).phase == TouchPhase.Began)
 				{
-					if (Mov == equality)
+					if (Mov == true)
 					{
 						return;
 					}
@@ -685,7 +684,7 @@ public class ToqueInvent : MonoBehaviour
 							INICIO.Error3 = true;
 						}
 					}
-					if (INICIO.Seguro == equality)
+					if (INICIO.Seguro == true)
 					{
 						if (hit.collider.gameObject.name == "KO")
 						{
@@ -765,7 +764,7 @@ public class ToqueInvent : MonoBehaviour
 							return;
 						}
 					}
-					if (INICIO.BtnInvet == equality && hit.collider.gameObject.name == "BotonInventario" && !INICIO.Error3)
+					if (INICIO.BtnInvet == true && hit.collider.gameObject.name == "BotonInventario" && !INICIO.Error3)
 					{
 						INICIO.BtnInvet = false;
 						return;
@@ -792,11 +791,11 @@ public class ToqueInvent : MonoBehaviour
 			}
 			if (Input.GetTouch(0).phase == TouchPhase.Moved)
 			{
-				if (INICIO.Error3 == equality)
+				if (INICIO.Error3 == true)
 				{
 					return;
 				}
-				if (INICIO.Seguro == equality)
+				if (INICIO.Seguro == true)
 				{
 					return;
 				}

@@ -23,20 +23,19 @@ public class ToqueSkin : MonoBehaviour
 
     public virtual void Update()
     {
-        bool w = true;
-        if (INICIO.Cargar == w)
+        if (INICIO.Cargar == true)
         {
             return;
         }
-        if (INICIO.Error3 == w)
+        if (INICIO.Error3 == true)
         {
             return;
         }
-        if (INICIO.BtnInvet == w)
+        if (INICIO.BtnInvet == true)
         {
             return;
         }
-        if (INICIO.Error == w)
+        if (INICIO.Error == true)
         {
             Error.SetActive(true);
         }
@@ -46,7 +45,7 @@ public class ToqueSkin : MonoBehaviour
             {
                 Error.SetActive(false);
             }
-            if (INICIO.Error2 == w)
+            if (INICIO.Error2 == true)
             {
                 Error2.SetActive(true);
             }
@@ -55,7 +54,7 @@ public class ToqueSkin : MonoBehaviour
                 Error2.SetActive(false);
             }
         }
-        if (Colisionado.Coger == w)
+        if (Colisionado.Coger == true)
         {
             Hand.SetActive(true);
             Objetiv.SetActive(false);
@@ -65,7 +64,7 @@ public class ToqueSkin : MonoBehaviour
             Hand.SetActive(false);
             Objetiv.SetActive(true);
         }
-        if (VIDEO.Ver == w)
+        if (VIDEO.Ver == true)
         {
             Store.SetActive(true);
         }
@@ -215,7 +214,7 @@ public class ToqueSkin : MonoBehaviour
                         ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
                         return;
                     }
-                    if (hit.collider.gameObject.name == "KOs" && INICIO.Phone == w)
+                    if (hit.collider.gameObject.name == "KOs" && INICIO.Phone == true)
                     {
                         StartCoroutine(Spers2());
                     }
@@ -268,7 +267,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "SuletaPlaca")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 if (INICIO.Equipo1 != null)
                                 {
@@ -324,7 +323,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Tubo" && INICIO.Tubo < 1)
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 if (INICIO.Equipo1 != null)
                                 {
@@ -379,7 +378,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Alcohol")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Alcohol = 1;
                                 StartCoroutine(Genera());
@@ -489,7 +488,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "CajaFusible" && INICIO.Fuse < 2)
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 if (INICIO.Equipo1 != null)
                                 {
@@ -747,7 +746,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Palo")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Palo = 1;
                                 StartCoroutine(Genera());
@@ -760,7 +759,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Fuse")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Fuse = 1;
                                 StartCoroutine(Genera());
@@ -773,7 +772,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Garrafa")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Garrafa = 1;
                                 StartCoroutine(Genera());
@@ -792,7 +791,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Llave2")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Llave2 = 1;
                                 StartCoroutine(Genera());
@@ -805,7 +804,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Llave3")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Llave3 = 1;
                                 StartCoroutine(Genera());
@@ -818,7 +817,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Llave4")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Llave4 = 1;
                                 StartCoroutine(Genera());
@@ -831,7 +830,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Llave5")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Llave5 = 1;
                                 StartCoroutine(Genera());
@@ -844,7 +843,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Jeringa")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Jeringa = 1;
                                 StartCoroutine(Genera());
@@ -857,7 +856,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Mechero")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Mechero = 1;
                                 StartCoroutine(Genera());
@@ -870,7 +869,7 @@ public class ToqueSkin : MonoBehaviour
                         }
                         if (Colisionado.colisiOK.name == "Carne")
                         {
-                            if (INICIO.LinON == w)
+                            if (INICIO.LinON == true)
                             {
                                 INICIO.Carne = 1;
                                 StartCoroutine(Genera());
@@ -1600,19 +1599,19 @@ public class ToqueSkin : MonoBehaviour
                     {
                         if (hit.collider.gameObject.name == ("SAVE") && INICIO.Stress > 0) 
                             if (INICIO.Vision <= 0 || INICIO.Vision >= 3) INICIO.Seguro2 = true;
-                        if (INICIO.Seguro2 == w && hit.collider.gameObject.name == ("KO"))
+                        if (INICIO.Seguro2 == true && hit.collider.gameObject.name == ("KO"))
                         {
                             INICIO.RETARD = false;
                             INICIO.Seguro2 = false;
                         }
-                        if (INICIO.Seguro2 == w && hit.collider.gameObject.name == ("OK"))
+                        if (INICIO.Seguro2 == true && hit.collider.gameObject.name == ("OK"))
                         {
                             INICIO.RETARD = false;
                             INICIO.Cont = true;
                             INICIO.Salvar = true;
                             INICIO.Seguro2 = false;
                         }
-                        if (INICIO.Seguro2 == w)
+                        if (INICIO.Seguro2 == true)
                         {
                             return;
                         }
@@ -1661,18 +1660,18 @@ public class ToqueSkin : MonoBehaviour
                                 ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
                                 INICIO.LinON = true;
                             }
-                            else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == ("LinternaBateriaIN") && (INICIO.LinON == w))
+                            else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == ("LinternaBateriaIN") && (INICIO.LinON == true))
                             {
                                 ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
                                 INICIO.LinON = false;
                             }
-                            else if (hit.collider.gameObject.name == "Book" && INICIO.BookFantasma == w)
+                            else if (hit.collider.gameObject.name == "Book" && INICIO.BookFantasma == true)
                             {
                                 INICIO.INTER[31] = 4;
                                 INICIO.Book = 3;
                                 INICIO.Equipo1 = null;
                             }
-                            else if (hit.collider.gameObject.name == "Llave1" && INICIO.Habla == w)
+                            else if (hit.collider.gameObject.name == "Llave1" && INICIO.Habla == true)
                             {
                                 INICIO.Llave1 = 1;
                                 INICIO.Habla = false;

@@ -33,18 +33,17 @@ public class toque : MonoBehaviour {
 	
 	void Update (){
 
-		bool OK = true;
 
-		if(INICIO.Cargar == OK){
+		if(INICIO.Cargar == true){
 			return;
 		}
-		if(INICIO.Error == OK){
+		if(INICIO.Error == true){
 			return;
 		}
-		if(INICIO.Error2 == OK){
+		if(INICIO.Error2 == true){
 			return;
 		}
-		if(INICIO.Error3 == OK){
+		if(INICIO.Error3 == true){
 			return;
 		}
 		if(INICIO.BtnInvet == true || INICIO.RETARD == true){
@@ -106,7 +105,7 @@ public class toque : MonoBehaviour {
 					INICIO.HD = false;
 					return;
 				}
-				if(INICIO.Opt == OK){
+				if(INICIO.Opt == true){
 					return;
 				}
 				if(hit.collider.gameObject.name == "ExitGame"){
@@ -139,7 +138,7 @@ public class toque : MonoBehaviour {
 				  }
 				if(Input.GetTouch(0).phase == TouchPhase.Began){
 
-					if(hit.collider.gameObject.name =="Farmer (1)" && INICIO.BookFantasma == OK){
+					if(hit.collider.gameObject.name =="Farmer (1)" && INICIO.BookFantasma == true){
 							INICIO.INTER[31] = 4;
 							INICIO.Book = 3;
 							INICIO.Equipo1 = null;
@@ -206,7 +205,7 @@ public class toque : MonoBehaviour {
 					Destroy(Control.COLISION);
 				}
 				if (hit.collider.gameObject.name == "SierraCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Sierra"){
 									Genera();
 									INICIO.Sierra  = 1;
@@ -218,7 +217,7 @@ public class toque : MonoBehaviour {
 					}
 
 					if (hit.collider.gameObject.name == "FuseCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Fuse"){
 									Genera();
 									INICIO.Fuse  = 1;
@@ -229,7 +228,7 @@ public class toque : MonoBehaviour {
 					}
 				}
 				if (hit.collider.gameObject.name == "PaloCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Palo"){
 								Genera();
 								INICIO.Palo  = 1;
@@ -240,7 +239,7 @@ public class toque : MonoBehaviour {
 					}
 				}
 				if (hit.collider.gameObject.name == "DinamitaCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Dinamita"){
 					Genera();
 					INICIO.Dinamita  = 1;
@@ -251,7 +250,7 @@ public class toque : MonoBehaviour {
 					}
 				}
 				if (hit.collider.gameObject.name == "GarrafaCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Garrafa"){
 					Genera();
 					INICIO.Garrafa  = 1;
@@ -262,7 +261,7 @@ public class toque : MonoBehaviour {
 					}
 				}
 				if (hit.collider.gameObject.name == "JeringaCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Jeringa"){
 					Genera();
 					INICIO.Jeringa  = 1;
@@ -275,7 +274,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "CarneCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Carne"){
 					Genera();
 					INICIO.Carne  = 1;
@@ -287,7 +286,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "Llave1Coger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Llave1"){
 					Genera();
 					INICIO.Llave1  = 1;
@@ -299,7 +298,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "Llave2Coger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Llave2"){
 					Genera();
 					INICIO.Llave2  = 1;
@@ -316,7 +315,7 @@ public class toque : MonoBehaviour {
 					Destroy(Control.COLISION);
 				}
 				if (hit.collider.gameObject.name == "TuboCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Tubo"){
 					Genera();
 					INICIO.Tubo  = 1;
@@ -328,7 +327,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "Llave3Coger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Llave3"){
 					Genera();
 					INICIO.Llave3  = 1;
@@ -340,7 +339,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "Llave4Coger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Llave4"){
 					Genera();
 					INICIO.Llave4  = 1;
@@ -352,7 +351,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "Llave5Coger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Llave5"){
 					Genera();
 					INICIO.Llave5  = 1;
@@ -364,7 +363,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "MecheroCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Mechero"){
 					Genera();
 					INICIO.Mechero  = 1;
@@ -376,7 +375,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "BarraCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Barra"){
 					Genera();
 					INICIO.Barra  = 1;
@@ -388,7 +387,7 @@ public class toque : MonoBehaviour {
 						
 				}
 				if (hit.collider.gameObject.name == "DestorCoger") {
-							if(INICIO.LinON == OK){
+							if(INICIO.LinON == true){
 								if(Control.COLISION.name == "Destor" && INICIO.INTER[46] == 1){
 					Genera();
 					INICIO.Destor  = 1;
@@ -406,7 +405,7 @@ public class toque : MonoBehaviour {
 				}
 						
 				if(hit.collider.gameObject.tag == "NoFuse"){
-					if(INICIO.Fuse < 2 && INICIO.LinON == OK){
+					if(INICIO.Fuse < 2 && INICIO.LinON == true){
 						INICIO.RETARD = true;
 						if(INICIO.Idioma == 0)
 							INICIO.error = "Need a fuse!";
@@ -494,7 +493,7 @@ public class toque : MonoBehaviour {
 							}
 						
 						if(INICIO.Equipo1 != null)
-							if (INICIO.LinON == OK) {
+							if (INICIO.LinON == true) {
 								if (COLISION.cy.tag == "Ascensor")
 									if (INICIO.INTER [COLISION.ID] == 0 && INICIO.Equipo1.name == "Fuse") {				
 										INICIO.Fuse = 2;
