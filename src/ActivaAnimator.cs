@@ -7,6 +7,6 @@ public class ActivaAnimator : MonoBehaviour {
     public void Start() { }
     public void Update() {
         // Enables the Animator once INTER[ID] is 1. Nothing here disables it again.
-        if (INICIO.INTER[ID] == 1) ((Animator) GetComponent(typeof(Animator))).enabled = true;
+        if (INICIO.INTER[ID] == 1) GetComponent<Animator>().enabled = true;
     }
 }

@@ -13,7 +13,7 @@ public class ActivaAnimatorPass : MonoBehaviour {
         if (INICIO.INTER[ID] == 0) {
             if ("Player" == Col.tag) {
                 INICIO.INTER[ID] = 1;
-                ((Animator)GetComponent(typeof(Animator))).enabled = true;
+                GetComponent<Animator>().enabled = true;
             }
         }
     }

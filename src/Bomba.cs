@@ -21,7 +21,7 @@ public class Bomba : MonoBehaviour {
 
 		if(INICIO.Bomba == 1){
 		Din.SetActive(true);
-		((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = false;
+		GetComponent<BoxCollider>().enabled = false;
 		}
 
 		if(INICIO.Bomba == 2){
@@ -34,7 +34,7 @@ public class Bomba : MonoBehaviour {
 		public IEnumerator espr(){
 		     INICIO.Bomba = 3;
 		     yield return new WaitForSeconds(1);
-		     GameObject objeto2 = (GameObject)Instantiate( Objetivo, this.gameObject.transform.position, rot );
+		     GameObject objeto2 = Instantiate( Objetivo, this.gameObject.transform.position, rot );
 		     objeto2.transform.parent = this.gameObject.transform;
 		     INICIO.GeneCand2 = false;
 

@@ -21,15 +21,15 @@ public Contacto(){
 		Vector3 n;
 		if(INICIO.BAJA == true){
 			y = 9.3f;
-			o = (GetComponent(typeof(BoxCollider)) as BoxCollider).center;
+			o = GetComponent<BoxCollider>().center;
 			o.y = y;
-			(GetComponent(typeof(BoxCollider)) as BoxCollider).center = o;
+			GetComponent<BoxCollider>().center = o;
 		}
 		if(INICIO.BAJA == false){
 			d = 0.33f;
-			n = (GetComponent(typeof(BoxCollider)) as BoxCollider).center;
+			n = GetComponent<BoxCollider>().center;
 			n.y = d;
-			(GetComponent(typeof(BoxCollider)) as BoxCollider).center = n;
+			GetComponent<BoxCollider>().center = n;
 		}
 		
 		
@@ -61,10 +61,10 @@ public Contacto(){
 				INICIO.Tocados = true;
 			}
 			
-			if(INICIO.Tocados == true && !((GetComponent(typeof(AudioSource)) as AudioSource).isPlaying)){
+			if(INICIO.Tocados == true && !GetComponent<AudioSource>().isPlaying){
 				INICIO.BAJA = false;
 				INICIO.Tocados = false;
-				(GetComponent(typeof(AudioSource)) as AudioSource).Play();
+				GetComponent<AudioSource>().Play();
 			}
 			}
 	}

@@ -11,7 +11,7 @@ public class CorreDog : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-		target = (GameObject.Find("VISION") as GameObject).transform;
+		target = GameObject.Find("VISION").transform;
 		if(INICIO.Perro == 3) Destroy(gameObject);
 		
 		

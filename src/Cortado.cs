@@ -14,13 +14,13 @@ public Cortado(){
 	// Update is called once per frame
 	public void Update () {
 		if(INICIO.INTER[46] == 1){
-			(GetComponent(typeof(Rigidbody)) as Rigidbody).isKinematic = false;
+			GetComponent<Rigidbody>().isKinematic = false;
 			StartCoroutine(sto());}
 	}
 	
 	 public IEnumerator sto() {
         yield return new WaitForSeconds(1); 
-		(GetComponent(typeof(AudioSource)) as AudioSource).Play();
+		GetComponent<AudioSource>().Play();
 		Destroy(this);
     }
 }

@@ -15,6 +15,6 @@ public DesactivaINter(){
 	
 	// Update is called once per frame
 	public void Update () {
-		if(INICIO.INTER[ID] == 1){ (GetComponent(typeof(AudioSource)) as AudioSource).Play(); Obj.SetActive(false); Destroy(this);}
+		if(INICIO.INTER[ID] == 1){ GetComponent<AudioSource>().Play(); Obj.SetActive(false); Destroy(this);}
 	}
 }

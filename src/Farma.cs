@@ -23,7 +23,7 @@ public class Farma : MonoBehaviour {
 		
 		if(INICIO.INTER[31] == 4 && INICIO.Pala == 0){ 
 		GameObject a;
-	   		a = Instantiate(Objetivo, gameObject.transform.position, rot) as GameObject;
+	   		a = Instantiate(Objetivo, gameObject.transform.position, rot);
 	   		a.transform.parent = gameObject.transform;
 			INICIO.INTER[31] = 5;
 			V3.SetActive(true);

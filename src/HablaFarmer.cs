@@ -15,7 +15,7 @@ public HablaFarmer(){
 	public void Update () {
 		if(INICIO.Habla == true){ 
 			v.SetActive(true);
-			(GetComponent(typeof(BoxCollider)) as BoxCollider).enabled = false;}
+			GetComponent<BoxCollider>().enabled = false;}
 	
 		if(INICIO.Habla2 == true) v.SetActive(false);
 	}

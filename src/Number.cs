@@ -7,5 +7,5 @@ public class Number : MonoBehaviour {
     /// <summary>
     /// The TextMesh text is rewritten every frame from INICIO.nume.
     /// </summary>
-    public void Update() { ((TextMesh)  GetComponent(typeof(TextMesh))).text = INICIO.nume + ""; }
+    public void Update() { GetComponent<TextMesh>().text = INICIO.nume + ""; }
 }

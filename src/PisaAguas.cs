@@ -14,16 +14,16 @@ public class PisaAguas : MonoBehaviour
     {
         if (!INICIO.Agua)
         {
-            if (((AudioSource)GetComponent(typeof(AudioSource))).clip != Normal)
+            if (GetComponent<AudioSource>().clip != Normal)
             {
-                ((AudioSource)GetComponent(typeof(AudioSource))).clip = Normal;
+                GetComponent<AudioSource>().clip = Normal;
             }
         }
         if (INICIO.Agua == true)
         {
-            if (((AudioSource)GetComponent(typeof(AudioSource))).clip != Agua)
+            if (GetComponent<AudioSource>().clip != Agua)
             {
-                ((AudioSource)GetComponent(typeof(AudioSource))).clip = Agua;
+                GetComponent<AudioSource>().clip = Agua;
             }
         }
     }

@@ -6,7 +6,7 @@ public class RetardoBox : MonoBehaviour {
 
 	IEnumerator Start () {				
 		yield return new WaitForSeconds(2);
-		((BoxCollider)GetComponent(typeof(BoxCollider))).enabled = true;
+		GetComponent<BoxCollider>().enabled = true;
 	}
 	
 	void Update () {

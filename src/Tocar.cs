@@ -17,8 +17,8 @@ public Tocar(){
 	
 	public void OnTriggerStay(Collider other){
 		if(other.name != "Player"){
-			if(other.GetComponent(typeof(BoxCollider)) as BoxCollider != null){
-				if(!(((other.GetComponent(typeof(BoxCollider)) as BoxCollider).isTrigger == true))){
+			if(other.GetComponent<BoxCollider>() != null){
+				if(other.GetComponent<BoxCollider>().isTrigger == false){
 					if(this.gameObject.name == "Front"){ INICIO.TocarF = this.gameObject.name;}
 					if(this.gameObject.name == "Back"){ INICIO.TocarB = this.gameObject.name;}
 					if(this.gameObject.name == "Izq"){ INICIO.TocarI = this.gameObject.name;}

@@ -39,7 +39,7 @@ public class ToqueInvent : MonoBehaviour
 		}
 		if (Input.touchCount > 0)
 		{
-			Ray ray = ((Camera)GetComponent(typeof(Camera))).ScreenPointToRay(Input.GetTouch(0).position);
+			Ray ray = GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
 			RaycastHit hit = new RaycastHit();
 			if (Physics.Raycast(ray, out hit))
 			{

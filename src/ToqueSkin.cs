@@ -151,67 +151,67 @@ public class ToqueSkin : MonoBehaviour
                     if (hit.collider.gameObject.name == "KO (0)")
                     {
                         INICIO.nume += "0";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (1)")
                     {
                         INICIO.nume += "1";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (2)")
                     {
                         INICIO.nume += "2";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (3)")
                     {
                         INICIO.nume += "3";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (4)")
                     {
                         INICIO.nume += "6";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (5)")
                     {
                         INICIO.nume += "5";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (6)")
                     {
                         INICIO.nume += "4";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (7)")
                     {
                         INICIO.nume += "7";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (8)")
                     {
                         INICIO.nume += "8";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KO (9)")
                     {
                         INICIO.nume += "9";
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KOsBORRA")
                     {
                         INICIO.nume = string.Empty;
-                        ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                        hit.collider.gameObject.GetComponent<AudioSource>().Play();
                         return;
                     }
                     if (hit.collider.gameObject.name == "KOs" && INICIO.Phone == true)
@@ -1567,28 +1567,28 @@ public class ToqueSkin : MonoBehaviour
                             }
                         }
                     }
-                    if (INICIO.Medicina == 1 && hit.collider.gameObject.name == ("Medicina") && INICIO.Stress <= 9)
+                    if (INICIO.Medicina == 1 && hit.collider.gameObject.name == "Medicina" && INICIO.Stress <= 9)
                     {
                         INICIO.Medicina = 2;
                         INICIO.Equipo1 = null;
                         INICIO.Stress += 2;
                         Energia.cas2 = true;
                     }
-                    else if (INICIO.Medicina2 == 1 && hit.collider.gameObject.name == ("Medicina2") && INICIO.Stress <= 9)
+                    else if (INICIO.Medicina2 == 1 && hit.collider.gameObject.name == "Medicina2" && INICIO.Stress <= 9)
                     {
                         INICIO.Medicina2 = 2;
                         INICIO.Equipo1 = null;
                         INICIO.Stress += 2;
                         Energia.cas2 = true;
                     }
-                    else if (INICIO.Medicina3 == 1 && hit.collider.gameObject.name == ("Medicina3") && INICIO.Stress <= 9)
+                    else if (INICIO.Medicina3 == 1 && hit.collider.gameObject.name == "Medicina3" && INICIO.Stress <= 9)
                     {
                         INICIO.Medicina3 = 2;
                         INICIO.Equipo1 = null;
                         INICIO.Stress += 2;
                         Energia.cas2 = true;
                     }
-                    else if (INICIO.Medicina4 == 1 && hit.collider.gameObject.name == ("Medicina4") && INICIO.Stress <= 9)
+                    else if (INICIO.Medicina4 == 1 && hit.collider.gameObject.name == "Medicina4" && INICIO.Stress <= 9)
                     {
                         INICIO.Medicina4 = 2;
                         INICIO.Equipo1 = null;
@@ -1597,14 +1597,14 @@ public class ToqueSkin : MonoBehaviour
                     }
                     else
                     {
-                        if (hit.collider.gameObject.name == ("SAVE") && INICIO.Stress > 0) 
+                        if (hit.collider.gameObject.name == "SAVE" && INICIO.Stress > 0) 
                             if (INICIO.Vision <= 0 || INICIO.Vision >= 3) INICIO.Seguro2 = true;
-                        if (INICIO.Seguro2 == true && hit.collider.gameObject.name == ("KO"))
+                        if (INICIO.Seguro2 == true && hit.collider.gameObject.name == "KO")
                         {
                             INICIO.RETARD = false;
                             INICIO.Seguro2 = false;
                         }
-                        if (INICIO.Seguro2 == true && hit.collider.gameObject.name == ("OK"))
+                        if (INICIO.Seguro2 == true && hit.collider.gameObject.name == "OK")
                         {
                             INICIO.RETARD = false;
                             INICIO.Cont = true;
@@ -1615,7 +1615,7 @@ public class ToqueSkin : MonoBehaviour
                         {
                             return;
                         }
-                        if (hit.collider.gameObject.name == ("B1") && AppLovin.HasPreloadedInterstitial() == true)
+                        if (hit.collider.gameObject.name == "B1" && AppLovin.HasPreloadedInterstitial() == true)
                         {
                             AppLovin.ShowRewardedInterstitial();
                             INICIO.Stress += 1;
@@ -1624,27 +1624,27 @@ public class ToqueSkin : MonoBehaviour
                             INICIO.BUY = false;
                             StartCoroutine(recarga());
                         }
-                        if (hit.collider.gameObject.name == ("ExitStore"))
+                        if (hit.collider.gameObject.name == "ExitStore")
                         {
                             INICIO.BUY = false;
                         }
-                        if (hit.collider.gameObject.name == ("Store"))
+                        if (hit.collider.gameObject.name == "Store")
                         {
                             INICIO.BUY = true;
                         }
-                        if (hit.collider.gameObject.name == ("LOAD"))
+                        if (hit.collider.gameObject.name == "LOAD")
                         {
                             INICIO.Cargar = true;
                         }
-                        if (hit.collider.gameObject.name == ("BAJA"))
+                        if (hit.collider.gameObject.name == "BAJA")
                         {
                             INICIO.BAJA = true;
                         }
-                        if (hit.collider.gameObject.name == ("SUBE"))
+                        if (hit.collider.gameObject.name == "SUBE")
                         {
                             INICIO.BAJA = false;
                         }
-                        if (hit.collider.gameObject.name == ("OK"))
+                        if (hit.collider.gameObject.name == "OK")
                         {
                             INICIO.RETARD = false;
                             INICIO.Error = false;
@@ -1654,15 +1654,15 @@ public class ToqueSkin : MonoBehaviour
                         }
                         else
                         {
-                            if (!INICIO.BtnInvet && hit.collider.gameObject.name == ("BotonInventario") && INICIO.Stress > 0) StartCoroutine(sper());
-                            if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == ("LinternaBateriaIN") && !INICIO.LinON && INICIO.Energy >= 1)
+                            if (!INICIO.BtnInvet && hit.collider.gameObject.name == "BotonInventario" && INICIO.Stress > 0) StartCoroutine(sper());
+                            if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == "LinternaBateriaIN" && !INICIO.LinON && INICIO.Energy >= 1)
                             {
-                                ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                                hit.collider.gameObject.GetComponent<AudioSource>().Play();
                                 INICIO.LinON = true;
                             }
-                            else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == ("LinternaBateriaIN") && (INICIO.LinON == true))
+                            else if (INICIO.LinternaBateria == 1 && hit.collider.gameObject.name == "LinternaBateriaIN" && INICIO.LinON == true)
                             {
-                                ((AudioSource)(((Component)hit.collider).gameObject.GetComponent(typeof(AudioSource)))).Play();
+                                hit.collider.gameObject.GetComponent<AudioSource>().Play();
                                 INICIO.LinON = false;
                             }
                             else if (hit.collider.gameObject.name == "Book" && INICIO.BookFantasma == true)
@@ -1712,7 +1712,7 @@ public class ToqueSkin : MonoBehaviour
 
     public virtual IEnumerator Genera()
     {
-        GameObject objeto = (GameObject)Instantiate(Objetivo, ((Component)this).gameObject.transform.position, rot);
+        GameObject objeto = Instantiate(Objetivo, gameObject.transform.position, rot);
         yield return new WaitForSeconds(0.05f);
         Colisionado.Coger = false;
         Colisionado.colisi = null;

@@ -129,9 +129,9 @@ public class toque : MonoBehaviour {
 					Destroy(hit.collider.gameObject);
 				}
 				if(hit.collider.gameObject.name == "Tutorial"){
-					((Animator)hit.collider.gameObject.GetComponent (typeof(Animator))).enabled = true;
-					 ((AudioSource) GetComponent(typeof(AudioSource))).Play ();
-					((BoxCollider)hit.collider.gameObject.GetComponent (typeof(BoxCollider))).enabled = false;
+					hit.collider.gameObject.GetComponent<Animator>().enabled = true;
+					 GetComponent<AudioSource>().Play ();
+					hit.collider.gameObject.GetComponent<BoxCollider>().enabled = false;
                     INICIO.FADES = true;
 					TUTO();
 				}
@@ -599,7 +599,7 @@ public class toque : MonoBehaviour {
 	}
 
 	public void Genera(){
-		GameObject ins = Instantiate(Objetivo, gameObject.transform.position, rot) as GameObject;
+		GameObject ins = Instantiate(Objetivo, gameObject.transform.position, rot);
 	}
 
 	public void ErrorMSG(){
