@@ -15,10 +15,9 @@ public class Barra : MonoBehaviour {
                 Fondos.SetActive(true); 
             };            
 
-            float eif = INICIO.async.progress;
             Vector3 b = ei.transform.localScale;
-            float x3; b.x = x3 = eif;
-            Vector3 x4; ei.transform.localScale = x4 = b;
+            b.x = INICIO.async.progress;
+            ei.transform.localScale = b;
             
         };
     }    

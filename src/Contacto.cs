@@ -15,21 +15,15 @@ public Contacto(){
 	// Update is called once per frame
 	public void Update () {
 		
-		float y;
-		Vector3 o;
-		float d;
-		Vector3 n;
 		if(INICIO.BAJA == true){
-			y = 9.3f;
-			o = GetComponent<BoxCollider>().center;
-			o.y = y;
-			GetComponent<BoxCollider>().center = o;
+			Vector3 center = GetComponent<BoxCollider>().center;
+			center.y = 9.3f;
+			GetComponent<BoxCollider>().center = center;
 		}
 		if(INICIO.BAJA == false){
-			d = 0.33f;
-			n = GetComponent<BoxCollider>().center;
-			n.y = d;
-			GetComponent<BoxCollider>().center = n;
+			Vector3 center = GetComponent<BoxCollider>().center;
+			center.y = 0.33f;
+			GetComponent<BoxCollider>().center = center;
 		}
 		
 		

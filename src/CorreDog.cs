@@ -21,12 +21,12 @@ public class CorreDog : MonoBehaviour {
 	public void Update () {
 		if(INICIO.Perro == 1){
 			transform.LookAt(target);
-			Quaternion d = transform.rotation;
-			d.x = 0;
-			transform.rotation = d;
-			Quaternion d10 = transform.rotation;
-			d10.z = 0;
-			transform.rotation = d10;
+			Quaternion rotation = transform.rotation;
+			rotation.x = 0;
+			transform.rotation = rotation;
+			Quaternion rotation2 = transform.rotation;
+			rotation2.z = 0;
+			transform.rotation = rotation2;
 			transform.Translate(0, 0, (Vel * Time.deltaTime));
 		}
 	}

@@ -14,7 +14,7 @@ public class GeneraAnuncios : MonoBehaviour {
    }
     public IEnumerator dege(){            
         if( deg == false ){deg = true;
-           GameObject objeto = Instantiate( Objetivo, this.gameObject.transform.position, rot );
+           Instantiate( Objetivo, this.gameObject.transform.position, rot );
            yield return new WaitForSeconds(Random.Range(1.2f, 2.55f));           
             deg = false;
         }

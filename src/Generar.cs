@@ -46,9 +46,7 @@ public class Generar : MonoBehaviour {
          if(INICIO.Tono== true)
         {
             if (gameObject.name == "Phone") {
-            GameObject vacio3;
-            
-            vacio3 = Instantiate (Objetivo, gameObject.transform.position, rot);
+            Instantiate (Objetivo, gameObject.transform.position, rot);
             
             INICIO.Tono = false;
             }//If del nombre
@@ -58,9 +56,7 @@ public class Generar : MonoBehaviour {
          if(INICIO.Generawww == true)
         {
             if (gameObject.name == "GeneraWWW") {
-            GameObject vacio4;
-            
-            vacio4 = Instantiate (Objetivo, gameObject.transform.position, rot);
+            Instantiate (Objetivo, gameObject.transform.position, rot);
             
             INICIO.Generawww = false;
             }//If del nombre

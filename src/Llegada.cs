@@ -18,16 +18,12 @@ public class Llegada : MonoBehaviour {
     yield return new WaitForSeconds(0.2f);
     Player.transform.position = gameObject.transform.position;
       Player.transform.LookAt(Mirada.transform);
-      var x = 0;
-      var eulerAngles = Player.transform.rotation;
-       var x1 = x;
-          eulerAngles.x = x1;
-          Player.transform.rotation = eulerAngles;
-          var z = 0;
-          var eulerAngles2 = Player.transform.rotation;
-         var z1 = z;
-            eulerAngles2.z = z1;
-            Player.transform.rotation = eulerAngles2;   
+      var rotation = Player.transform.rotation;
+      rotation.x = 0;
+      Player.transform.rotation = rotation;
+      var rotation2 = Player.transform.rotation;
+      rotation2.z = 0;
+      Player.transform.rotation = rotation2;
             // Clears the pending arrival so that a later load does not reuse it.
             INICIO.SALIDA = false;
             INICIO.ObjetivoCarga = 0;

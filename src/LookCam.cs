@@ -14,16 +14,14 @@ public class LookCam : MonoBehaviour
     {
         transform.LookAt(target);
         {
-            float x = 0;
             Quaternion rotation = transform.localRotation;
-            rotation.x = x;
+            rotation.x = 0;
             transform.localRotation = rotation;
         }
 
         {
-            int z = 0;
             Quaternion rotation = transform.localRotation;
-            rotation.z = z;
+            rotation.z = 0;
             transform.localRotation = rotation;
         }
     }

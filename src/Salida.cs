@@ -32,11 +32,9 @@ public class Salida : MonoBehaviour {
             // of that name.
             if (null != INICIO.Equipo1) INICIO.Equipo2 = INICIO.Equipo1.name;
             // The trigger is moved to y=9999 so the player cannot enter it again during the fade.
-            var y = 9999;
-          var position = transform.position;
-             float y1;
-                 var y3 = position.y = y1 = y;
-                transform.position = position;
+            var position = transform.position;
+            position.y = 9999;
+            transform.position = position;
             INICIO.ObjetivoCarga = IDaCargar;
             INICIO.CARGAEscena = Destino;
             INICIO.SALIDA = true;

@@ -13,8 +13,7 @@ public class Script_missile : MonoBehaviour {
         randomSpeed = UnityEngine.Random.Range(7f, 9f);
     }
     public void Update() {
-        var num = Time.deltaTime * randomSpeed;
-        transform.Translate(num, 0, 0);
+        transform.Translate(Time.deltaTime * randomSpeed, 0, 0);
         // The missile is removed six seconds after Start.
         if (!(Time.time > timeKill + 6)) return;
         Destroy(gameObject);

@@ -1712,7 +1712,7 @@ public class ToqueSkin : MonoBehaviour
 
     public virtual IEnumerator Genera()
     {
-        GameObject objeto = Instantiate(Objetivo, gameObject.transform.position, rot);
+        Instantiate(Objetivo, gameObject.transform.position, rot);
         yield return new WaitForSeconds(0.05f);
         Colisionado.Coger = false;
         Colisionado.colisi = null;

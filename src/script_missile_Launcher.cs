@@ -10,6 +10,6 @@ public class script_missile_Launcher : MonoBehaviour {
         // Spawns one projectile every fireRate seconds, at this launcher's position and rotation.
         if (!(Time.time > nextFire)) return;
         nextFire = Time.time + fireRate;
-        var gameObject = Instantiate(projectile, transform.position, transform.rotation);
+        Instantiate(projectile, transform.position, transform.rotation);
     }
 }

@@ -599,7 +599,7 @@ public class toque : MonoBehaviour {
 	}
 
 	public void Genera(){
-		GameObject ins = Instantiate(Objetivo, gameObject.transform.position, rot);
+		Instantiate(Objetivo, gameObject.transform.position, rot);
 	}
 
 	public void ErrorMSG(){
