@@ -49,5 +49,4 @@ public class Bandeja : MonoBehaviour {
         if (INICIO.TuboTig == 1) { Objs[34].SetActive(true); } else { Objs[34].SetActive(false); };
         if (INICIO.Dinamita == 1) { Objs[35].SetActive(true); } else { Objs[35].SetActive(false); };
     }    
-    public void Main(){}    
 }

@@ -21,6 +21,5 @@ public class Barra : MonoBehaviour {
             
         };
     }    
-    public void Main(){}  
   
 }

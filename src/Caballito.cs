@@ -4,9 +4,6 @@ public class Caballito : MonoBehaviour {
 	
 	public Animator ANIX;
 
-public Caballito(){
-}
-
 	public void Start () {
 		
 	}

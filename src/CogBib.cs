@@ -4,9 +4,6 @@ public class CogBib : MonoBehaviour {
 	
 	public GameObject a;
 
-public CogBib(){
-}
-
 	// Use this for initialization
 	public void Start () {
 	}

@@ -54,5 +54,4 @@ public class Cogido : MonoBehaviour {
         INICIO.TocarI = string.Empty;
         Destroy(this.gameObject);
     }    
-    public void Main(){}        
 }

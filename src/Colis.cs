@@ -7,5 +7,4 @@ public class Colis : MonoBehaviour {
     public void Update() {
         
     }
-    public void Main(){}
 }

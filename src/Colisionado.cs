@@ -6,9 +6,6 @@ public class Colisionado : MonoBehaviour {
    	public static GameObject colisiOK;
    	public static bool Coger;
    	private bool NoCoge;
-
-public Colisionado(){
-}
 	
 	// Use this for initialization
 	public void Start () {

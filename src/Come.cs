@@ -3,9 +3,6 @@ using System.Collections;
 
 public class Come : MonoBehaviour {
 
-public Come(){
-}
-
 	// Use this for initialization
 	public void Start () {
 	}

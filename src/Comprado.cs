@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class Comprado : MonoBehaviour {
-
-public Comprado(){
-}
 	// Use this for initialization
 	public void Start () {
 	}

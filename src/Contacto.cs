@@ -3,9 +3,6 @@ using UnityEngine;
 public class Contacto : MonoBehaviour {
 	
 	
-
-public Contacto(){
-}
 	// Use this for initialization
 	public void Start () {
 		

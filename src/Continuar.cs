@@ -9,5 +9,4 @@ public class Continuar : MonoBehaviour {
         if (INICIO.Cont == true) { Conti.SetActive(true); };
         if (INICIO.Cont == false) { Conti.SetActive(false); };                       
     }    
-    public void Main(){}
 }

@@ -5,9 +5,7 @@ public class CorreDog : MonoBehaviour {
 	private Transform target;
   
   
-  public int Vel;
-  
-  public CorreDog() => Vel = 5;
+  public int Vel = 5;
 	
 	// Use this for initialization
 	public void Start () {

@@ -3,9 +3,6 @@ using System.Collections;
 
 public class Cortado : MonoBehaviour {
 	
-
-public Cortado(){
-}
 	// Use this for initialization
 	public void Start () {
 		

@@ -5,9 +5,6 @@ public class DesactivaINter : MonoBehaviour {
 	public GameObject Obj;
 	public int ID;
 
-public DesactivaINter(){
-}
-
 	// Use this for initialization
 	public void Start () {
 		if(INICIO.INTER[ID] != 0) { Obj.SetActive(false); enabled = false; }

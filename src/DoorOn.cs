@@ -14,5 +14,4 @@ public class DoorOn : MonoBehaviour {
             if (INICIO.INTER[ID] == 1) { Anix.SetInteger("Estados", 1); if (Obj != null) { Obj.SetActive(true); }; }
         }        
     }    
-    public void Main(){}
 }

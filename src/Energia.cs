@@ -70,5 +70,4 @@ public class Energia : MonoBehaviour {
             }
         }
     }
-    public void Main(){}
 }

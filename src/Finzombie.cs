@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class Finzombie : MonoBehaviour {
-
-public Finzombie(){
-}
 	// Use this for initialization
 	public void Start () {
 		

@@ -4,9 +4,6 @@ public class HablaFarmer : MonoBehaviour {
 	
 	public GameObject v;
 
-public HablaFarmer(){
-}
-
 	// Use this for initialization
 	public void Start () {
 	}

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class Tocar : MonoBehaviour {
 
-public Tocar(){
-}
-
 	// Use this for initialization	
 	public void Start () {
 	

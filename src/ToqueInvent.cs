@@ -834,8 +834,4 @@ public class ToqueInvent : MonoBehaviour
 		INICIO.Suma1 = null;
 		INICIO.Suma2 = null;
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -1732,8 +1732,4 @@ public class ToqueSkin : MonoBehaviour
         yield return new WaitForSeconds(1);
         AppLovin.LoadRewardedInterstitial();
     }
-
-    public virtual void Main()
-    {
-    }
 }
