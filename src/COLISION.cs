@@ -37,96 +37,96 @@ public class COLISION : MonoBehaviour {
 		if(Control.height >= 2.14f){		
 		Control.height = 2.14f;
 
-		{ Transform Foo = this.COLISION1.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION1.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.6710002f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION1.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 1;
-		Foo.localScale = VecPos; }                                                        
+		{ Transform Colision = this.COLISION1.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 1;
+		Colision.localScale = VecScale; }                                                        
 
 
 
-		{ Transform Foo = this.COLISION2.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION2.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.6710002f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION2.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 1;
-		Foo.localScale = VecPos; }
+		{ Transform Colision = this.COLISION2.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 1;
+		Colision.localScale = VecScale; }
 
 
-		{ Transform Foo = this.COLISION3.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION3.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.6710002f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION3.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 1;
-		Foo.localScale = VecPos; }
+		{ Transform Colision = this.COLISION3.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 1;
+		Colision.localScale = VecScale; }
 
 
-		{ Transform Foo = this.COLISION4.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION4.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.6710002f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION4.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 1;
-		Foo.localScale = VecPos; }
+		{ Transform Colision = this.COLISION4.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 1;
+		Colision.localScale = VecScale; }
 		}
 
 		if(Control.height <= 0.8f){	
 		Control.height = 0.8f;
 
-		{ Transform Foo = this.COLISION1.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION1.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.2410004f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION1.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 0.4193749f;
-		Foo.localScale = VecPos; }    
+		{ Transform Colision = this.COLISION1.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 0.4193749f;
+		Colision.localScale = VecScale; }    
 
 
-		{ Transform Foo = this.COLISION2.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION2.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.2410004f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION2.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 0.4193749f;
-		Foo.localScale = VecPos; }    
+		{ Transform Colision = this.COLISION2.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 0.4193749f;
+		Colision.localScale = VecScale; }    
 
 
-		{ Transform Foo = this.COLISION3.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION3.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.2410004f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION3.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 0.4193749f;
-		Foo.localScale = VecPos; }    
+		{ Transform Colision = this.COLISION3.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 0.4193749f;
+		Colision.localScale = VecScale; }    
 
 
-		{ Transform Foo = this.COLISION4.transform;
-		Vector3 VecPos = Foo.localPosition;
+		{ Transform Colision = this.COLISION4.transform;
+		Vector3 VecPos = Colision.localPosition;
 		VecPos.y = 0.2410004f;
-		Foo.localPosition = VecPos; }
+		Colision.localPosition = VecPos; }
 
-		{ Transform Foo = this.COLISION4.transform;
-		Vector3 VecPos = Foo.localScale;
-		VecPos.y = 0.4193749f;
-		Foo.localScale = VecPos; }
+		{ Transform Colision = this.COLISION4.transform;
+		Vector3 VecScale = Colision.localScale;
+		VecScale.y = 0.4193749f;
+		Colision.localScale = VecScale; }
 
 		}	
 		}
