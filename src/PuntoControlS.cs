@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -74,7 +73,7 @@ public class PuntoControlS : MonoBehaviour
         foreach (object dato in datos) texto.Append("\n").Append(dato);
         for (int i = 0; i < 250; i++) texto.Append("\n").Append(INICIO.a[UnityEngine.Random.Range(0, 38)]);
 
-        File.WriteAllText(RuntimeServices.op_Addition(Ruta, "/s4zxs.sys"), texto.ToString());
+        File.WriteAllText(Ruta + "/s4zxs.sys", texto.ToString());
         INICIO.Salvar = false;
     }
 
@@ -83,7 +82,7 @@ public class PuntoControlS : MonoBehaviour
         if (!Directory.Exists(Ruta)) { INICIO.Cargar = false; }
         else
         {
-            string[] list = File.ReadAllLines(RuntimeServices.op_Addition(Ruta, "/s4zxs.sys"));
+            string[] list = File.ReadAllLines(Ruta + "/s4zxs.sys");
             if (INICIO.FirstLoad == true)
             {
                 INICIO.Cargar = false;
