@@ -12,9 +12,9 @@ public class SplashScript_Legacy : MonoBehaviour {
         var particleArray = GetComponent<ParticleEmitter>().particles;
         for (var i = 0; i < GetComponent<ParticleEmitter>().particleCount; i++) {
             if (!(particleArray[i].energy <= GetComponent<ParticleEmitter>().maxEnergy)) {
-                var transform2 = Instantiate(splash, particleArray[i].position, Quaternion.identity);
+                var splashCopy = Instantiate(splash, particleArray[i].position, Quaternion.identity);
                 particleArray[i].energy = 0;
-                Destroy(transform2.gameObject, 0.5f);
+                Destroy(splashCopy.gameObject, 0.5f);
             }
         }
         // Writing the array back applies the energy changes.

@@ -74,7 +74,7 @@ public class ToqueSkin : MonoBehaviour
         }
         if (Input.touchCount > 0)
         {
-            Ray ray = GetComponent<Camera>().ScreenPointToRay((Vector3)Input.GetTouch(0).position);
+            Ray ray = GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(0).position);
             RaycastHit hit;
 
             hit = new RaycastHit();

@@ -4,13 +4,13 @@ using System.Collections;
 
 [Serializable]
 public class www : MonoBehaviour {
-    private System.Object url;
-    private Boolean connection = true;
-    private String lbl_web;
+    private object url;
+    private bool connection = true;
+    private string lbl_web;
     public WWW ec;
-    public String aaa;
-    public String bbb;
-    public String ccc;
+    public string aaa;
+    public string bbb;
+    public string ccc;
     public bool Act;
     public bool lect1;
     public bool lect2;
