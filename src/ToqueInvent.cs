@@ -7,7 +7,7 @@ public class ToqueInvent : MonoBehaviour
 {
 	private float x;
 	
-	private float z;
+	private float y;
 	
 	private int tapCount;
 	
@@ -691,12 +691,12 @@ public class ToqueInvent : MonoBehaviour
 							INICIO.Seguro = false;
 							INICIO.Eliminar = false;
 							x = hit.point.x;
-							z = hit.point.y;
+							y = hit.point.y;
 							Vector3 vector = Arrows.transform.position;
 							vector.x = x;
 							Arrows.transform.position = vector;
 							vector = Arrows.transform.position;
-							vector.y = z;
+							vector.y = y;
 							Arrows.transform.position = vector;
 							return;
 						}
@@ -809,12 +809,12 @@ public class ToqueInvent : MonoBehaviour
 					{
 						Mov = true;
 						x = hit.point.x;
-						z = hit.point.y;
+						y = hit.point.y;
 						Vector3 vector2 = Arrows.transform.position;
 						vector2.x = x;
 						Arrows.transform.position = vector2;
 						vector2 = Arrows.transform.position;
-						vector2.y = z;
+						vector2.y = y;
 						Arrows.transform.position = vector2;
 					}
 				}
