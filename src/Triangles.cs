@@ -68,7 +68,6 @@ public class Triangles : MonoBehaviour {
     var uv2s = new Vector2[triCount * 3];
     var triangleIndices = new int[triCount * 3];
       
-    var s = 0.0075f;
     for (var i = 0; i < triCount ; i += 1) {
       var triIndex = i * 3;
       var pixelIndex = triOffset + i;
