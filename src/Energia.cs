@@ -8,9 +8,9 @@ public class Energia : MonoBehaviour {
     [NonSerialized]
     public static float s = 3;
     [NonSerialized]
-    public static float @is;
+    public static float TiempoStress;
     [NonSerialized]
-    public static float is2;
+    public static float TiempoEnergy;
     public bool cas;
     [NonSerialized]
     public static float Ritmo;
@@ -38,13 +38,13 @@ public class Energia : MonoBehaviour {
         
         //FLASHLIGHT COUNTER
         if (this.gameObject.name == "Barra" && INICIO.LinON == true) { 
-            is2 += (0.01f * Time.deltaTime); 
-            if (is2 >= 100) { is2 = 0; INICIO.Energy--; is2 = 0; restaEner();  }; 
+            TiempoEnergy += (0.01f * Time.deltaTime); 
+            if (TiempoEnergy >= 100) { TiempoEnergy = 0; INICIO.Energy--; restaEner();  }; 
         };
         
         if (this.gameObject.name == "BarraStress") {
-            @is += (0.1f * Time.deltaTime);
-            if (@is >= Ritmo) { @is = 0; INICIO.Stress--; @is = 0; restaStress(); }; 
+            TiempoStress += (0.1f * Time.deltaTime);
+            if (TiempoStress >= Ritmo) { TiempoStress = 0; INICIO.Stress--; restaStress(); }; 
         };       
         
     }    
